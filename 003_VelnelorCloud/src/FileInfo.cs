@@ -3,13 +3,15 @@ namespace Velnelor.Cloud
     public enum FileType
     {
         Private,
-        Public
+        Public,
+        Video
     }
 
     public enum ServiceType
     {
         Paas,
-        Saas
+        Saas,
+        Vod
     }
 
     public class FileInfo

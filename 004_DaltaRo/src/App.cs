@@ -32,6 +32,11 @@ namespace DaltaRo
                 MainPage = new MainPage();
         }
 
+        /// <summary>
+        /// Host of the video images; ScreenShotURL and ThumbnailUrl are appended to it.
+        /// </summary>
+        public const string ServerUrl = "http://www.videoservice.example:8088";
+
         public static event EventHandler AppResume;
 
         void CheckNewVersion()

@@ -50,6 +50,11 @@ namespace DaltaRo
         {
 
         }
+
+        public MyContentPage(bool hideNavigationBar)
+        {
+            NavigationPage.SetHasNavigationBar(this, !hideNavigationBar);
+        }
     }
 
     public class MyButton : Button

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using DaltaRo.Library;
-using DaltaRo.Library.ServiceReference_DaltaRo;
 
 namespace DaltaRo
 {

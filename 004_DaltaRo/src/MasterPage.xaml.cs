@@ -1,8 +1,5 @@
-using Velnelor.LiteOS;
-using Velnelor.LiteOS.Helper;
 using Flurry.Analytics.Portable;
 using DaltaRo.Library;
-using DaltaRo.Library.Models;
 using System;
 using Xamarin.Forms;
 

@@ -38,7 +38,7 @@ namespace DaltaRo
                     {
                         // Resume only when the same item instance is paused; any other case
                         // restarts playback from the new item.
-                        if (PlayView.VideoItem == item && VideoPlayerPanel.CurrentStatus == VideoPlayerStatus.Paused)
+                        if (PlayView.VideoItem == item && VideoPlayerPanel.CurrentStatus == VideoPlayerStatus.Pause)
                         {
                             PlayView.Resume(item);
                         }
@@ -142,7 +142,7 @@ namespace DaltaRo
                 {
                     // Stop is only sent when the player is not already stopped; the playing flag
                     // is cleared either way.
-                    if (PlayView != null && VideoPlayerPanel.CurrentStatus != VideoPlayerStatus.Stopped)
+                    if (PlayView != null && VideoPlayerPanel.CurrentStatus != VideoPlayerStatus.Stop)
                     {
                         PlayView.Stop();
                     }

@@ -269,7 +269,7 @@ namespace DaltaRo
 				_item = video;
 				// WAIT shares the upload panel. Any status other than UPLOADING, WAIT or ENCODING
 				// falls to the failed panel.
-				if (Status == VideoStatus.UPLOADING || Status == VideoStatus.WAIT)
+				if (Status == (int)VideoStatus.Uploading || Status == (int)VideoStatus.Publishing)
 				{
 					// The panel is created lazily, so the Hide helpers must tolerate a null panel.
 					if (uploadLayout == null)
@@ -280,7 +280,7 @@ namespace DaltaRo
 
 
 				}
-				else if (Status == VideoStatus.ENCODING)
+				else if (Status == (int)VideoStatus.Converting)
 				{
 					if (encodingLayout == null)
 						CreateEncodingLayout();

@@ -136,7 +136,7 @@ namespace DaltaRo
 
             // The status is set before the worker starts, so the UI shows uploading at once; this
             // method returns true without waiting for the result.
-            VideoManager.UpdateStatus(item, (int)VideoStatus.UPLOADING);
+            VideoManager.UpdateStatus(item, (int)VideoStatus.Uploading);
 
             Task.Run(() =>
                        {
@@ -173,7 +173,7 @@ namespace DaltaRo
                                                                    } else {
                                                                        // On success the status moves to waiting for
                                                                        // transcoding before listeners hear of completion.
-                                                                       VideoManager.UpdateStatus(item, (int)VideoStatus.WAIT_TRANSCODE);
+                                                                       VideoManager.UpdateStatus(item, (int)VideoStatus.Uploaded);
                                                                        if (OnUploadProcessCompleted != null) {
                                                                            OnUploadProcessCompleted(null, item.ID);
                                                                        }
@@ -206,10 +206,10 @@ namespace DaltaRo
                                VideoManager.UpdateStatus(item, ex.getStatus());
                            } catch (IOException ex) {
                                TraceHelper.TraceError("Upload file IO error", ex);
-                               VideoManager.UpdateStatus(item, (int)VideoStatus.FILE_NOT_FOUND);
+                               VideoManager.UpdateStatus(item, (int)VideoStatus.FileNoExists);
                            } catch (Exception ex) {
                                TraceHelper.TraceError("Upload file error", ex);
-                               VideoManager.UpdateStatus(item, (int)VideoStatus.UPLOAD_FAILED);
+                               VideoManager.UpdateStatus(item, (int)VideoStatus.UploadFail);
                            } finally {
                                // Removes the entry on every path, including the exception paths
                                // that skip the callback.
@@ -279,7 +279,7 @@ namespace DaltaRo
                 FileInfo fileInfo = query.QueryFile(profile, servieType, fileName, fileDir);
                 // A link is produced only once the file has reached the SERVICE_VIEW status on the
                 // video-on-demand service; otherwise null is returned.
-                if (fileInfo.status == (int)VideoStatus.SERVICE_VIEW && fileInfo.serviceType == ServiceType.Vod) {
+                if (fileInfo.status == (int)VideoStatus.CDNSucess && fileInfo.serviceType == ServiceType.Vod) {
                     // Link lifetime passed to the SDK, 3600 (one hour if the unit is seconds).
                     long duration = 3600;
                     string watermark = string.Empty;
@@ -328,7 +328,7 @@ namespace DaltaRo
             try {
                 // Items still waiting to upload are not queried, since the server has no file for
                 // them yet.
-                if (item != null && item.Status != (int)VideoStatus.WAIT_UPLOADING) {
+                if (item != null && item.Status != (int)VideoStatus.FilePulish) {
                     FileInfo fileInfo = QueryStatus(item);
                     if (fileInfo != null) {
                         // The database is written only when the server status differs from the
@@ -359,7 +359,7 @@ namespace DaltaRo
                 bool ret = false;
                 // Items not yet uploaded are skipped; the others have their remote copy deleted
                 // first so the new upload does not clash with it.
-                if (item != null && item.Status != (int)VideoStatus.WAIT_UPLOADING) {
+                if (item != null && item.Status != (int)VideoStatus.FilePulish) {
                     DeleteFile(item);
 
                     // Short pause between the delete and the new upload.
@@ -369,7 +369,7 @@ namespace DaltaRo
                     // When upload cannot start, for example because the local file is missing, the
                     // item is marked failed rather than left in its old status.
                     if (!ret) {
-                        VideoManager.UpdateStatus(item, (int)VideoStatus.UPLOAD_FAILED);
+                        VideoManager.UpdateStatus(item, (int)VideoStatus.UploadFail);
                     }
                     return ret;
                 }

@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 
 using Xamarin.Forms;
-using Velnelor.LiteOS;
-using Velnelor.LiteOS.Helper;
 using DaltaRo.Library;
-using DaltaRo.Library.Models;
 
 namespace DaltaRo
 {

@@ -154,6 +154,18 @@ namespace DaltaRo
             return new List<VideoItem>();
         }
 
+        /// <summary>
+        /// Matches on PlayID, the id from the server, not on the local ID.
+        /// </summary>
+        public static List<VideoItem> GetVideoItems(int[] ids)
+        {
+            lock (locker)
+            {
+                var ret = (from m in Me.Table<VideoItem>() where ids.Contains(m.PlayID) select m).ToList();
+                return ret;
+            }
+        }
+
         public static List<VideoItem> GetNewestVideoItemsByGID(int gid)
         {
             if (gid > 0)

@@ -61,13 +61,13 @@ namespace DaltaRo.Droid
 				switch (p0)
 				{
 					case EventVodStateStopped:
-						OnStatusChanged(this, VideoPlayerStatus.Stopped);
+						OnStatusChanged(this, VideoPlayerStatus.Stop);
 						break;
 					case EventVodStateStart:
 						OnStatusChanged(this, VideoPlayerStatus.Playing);
 						break;
 					case EventVodStatePaused:
-						OnStatusChanged(this, VideoPlayerStatus.Paused);
+						OnStatusChanged(this, VideoPlayerStatus.Pause);
 						break;
 					case EventVodHardPlaySucceed:
 						// The duration label is hidden once hardware playback succeeds; a later

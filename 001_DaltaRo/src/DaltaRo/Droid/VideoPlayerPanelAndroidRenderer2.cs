@@ -32,7 +32,7 @@ namespace DaltaRo.Droid
 				// playback state follows stops the user did not request.
 				playerView.OnStatusChanged += (sender, status) =>
 				{
-					if (status == VideoPlayerStatus.Stopped)
+					if (status == VideoPlayerStatus.Stop)
                     {
 						PlayerMonitor2.Stop (PlayerMonitor2.VideoItem);
                     }
@@ -84,10 +84,10 @@ namespace DaltaRo.Droid
 								playerView.Player.SetForceStartFlag (true);
 								playerView.Player.Start();
 								break;
-							case VideoPlayerStatus.Paused:
+							case VideoPlayerStatus.Pause:
 								playerView.Player.Pause();
 								break;
-							case VideoPlayerStatus.Stopped:
+							case VideoPlayerStatus.Stop:
 								playerView.Player.Stop();
 								break;
 						}
