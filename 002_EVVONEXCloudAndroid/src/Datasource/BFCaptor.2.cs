@@ -103,6 +103,21 @@ namespace EVVONEX.Cloud.Android.Datasource {
 				} finally {
 				}
 			}
+			[Register ("setCameraType", "(Lbf/cloud/android/datasource/CameraRecorder$CameraType;)V", "GetSetCameraType_Lbf_cloud_android_datasource_CameraRecorder_CameraType_Handler")]
+			set {
+				if (id_setCameraType_Lbf_cloud_android_datasource_CameraRecorder_CameraType_ == IntPtr.Zero)
+					id_setCameraType_Lbf_cloud_android_datasource_CameraRecorder_CameraType_ = JNIEnv.GetMethodID (class_ref, "setCameraType", "(Lbf/cloud/android/datasource/CameraRecorder$CameraType;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (((object) this).GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setCameraType_Lbf_cloud_android_datasource_CameraRecorder_CameraType_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCameraType", "(Lbf/cloud/android/datasource/CameraRecorder$CameraType;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_getInstance;

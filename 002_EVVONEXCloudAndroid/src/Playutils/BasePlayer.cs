@@ -4,7 +4,6 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
 using EVVONEX.Cloud.Android.Components.Mediaplayer.Proxy;
-using EVVONEX.Cloud.Android.Modules.P2p.BFStream;
 using EVVONEX.Cloud.Android.Modules.Stat;
 using EVVONEX.Cloud.Android.Playutils;
 
@@ -587,6 +586,23 @@ namespace EVVONEX.Cloud.Android.Playutils {
 				} finally {
 				}
 			}
+			[Register ("setDataSource", "(Ljava/lang/String;)V", "GetSetDataSource_Ljava_lang_String_Handler")]
+			set {
+				if (id_setDataSource_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDataSource_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDataSource", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+
+					if (((object) this).GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDataSource_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataSource", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		private static Delegate GetGetDecodeModeHandler ()
@@ -691,6 +707,21 @@ namespace EVVONEX.Cloud.Android.Playutils {
 						return JNIEnv.CallBooleanMethod (Handle, id_getLowLatency);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLowLatency", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setLowLatency", "(Z)V", "GetSetLowLatency_ZHandler")]
+			set {
+				if (id_setLowLatency_Z == IntPtr.Zero)
+					id_setLowLatency_Z = JNIEnv.GetMethodID (class_ref, "setLowLatency", "(Z)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (((object) this).GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setLowLatency_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLowLatency", "(Z)V"), __args);
 				} finally {
 				}
 			}

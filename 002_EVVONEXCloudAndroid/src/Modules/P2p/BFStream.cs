@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Runtime;
 using EVVONEX.Cloud.Android.Modules.P2p;
 using Java.Lang;
-using Java.Util;
 
 namespace EVVONEX.Cloud.Android.Modules.P2p {
     [Register ("bf/cloud/android/modules/p2p/BFStream", DoNotGenerateAcw=true)]

@@ -1,21 +1,10 @@
 using System;
 using System.Text;
-using Com.Google.Android.Gms.Cast;
 using Android.Content;
-using EVVONEX.Cloud.Android.Components.Mediaplayer.Loaders;
 using EVVONEX.Cloud.Android.Modules.Player.Exoplayer;
-using Android.Net;
-using Com.Google.Android.Exoplayer2.Util;
-using Com.Google.Android.Exoplayer2.Trackselection;
-using Com.Google.Android.Exoplayer2.Upstream;
-using Com.Google.Android.Exoplayer2.Extractor;
-using Com.Google.Android.Exoplayer2.Offline;
-using Com.Google.Android.Exoplayer2.Upstream.Cache;
-using EVVONEX.Cloud.Android.Components.Exoplayer;
 using Java.IO;
 using EVVONEX.Cloud.Android.Modules.Player;
 using Android.Media;
-using EVVONEX.Cloud.Android.Modules.Player.Exoplayer.Android;
 using Android.Runtime;
 
 namespace EVVONEX.Cloud.Android.Components.Mediaplayer.Proxy

@@ -305,6 +305,25 @@ namespace EVVONEX.Cloud.Android.Modules.Player.Exoplayer
                 {
                 }
             }
+            [Register("setPlayWhenReady", "(Z)V", "GetSetPlayWhenReady_ZHandler")]
+            set
+            {
+                if (id_setPlayWhenReady_Z == IntPtr.Zero)
+                    id_setPlayWhenReady_Z = JNIEnv.GetMethodID(class_ref, "setPlayWhenReady", "(Z)V");
+                try
+                {
+                    JValue* __args = stackalloc JValue [1];
+                    __args [0] = new JValue(value);
+
+                    if (((object) this).GetType() == ThresholdType)
+                        JNIEnv.CallVoidMethod(Handle, id_setPlayWhenReady_Z, __args);
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setPlayWhenReady", "(Z)V"), __args);
+                }
+                finally
+                {
+                }
+            }
         }
 
 
@@ -403,6 +422,25 @@ namespace EVVONEX.Cloud.Android.Modules.Player.Exoplayer
                         return global::Java.Lang.Object.GetObject<Surface>(JNIEnv.CallObjectMethod(Handle, id_getSurface), JniHandleOwnership.TransferLocalRef);
                     else
                         return global::Java.Lang.Object.GetObject<Surface>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, __id_getSurface, __id_setSurface)), JniHandleOwnership.TransferLocalRef);
+                }
+                finally
+                {
+                }
+            }
+            [Register("setSurface", "(Landroid/view/Surface;)V", "GetSetSurface_Landroid_view_Surface_Handler")]
+            set
+            {
+                if (id_setSurface_Landroid_view_Surface_ == IntPtr.Zero)
+                    id_setSurface_Landroid_view_Surface_ = JNIEnv.GetMethodID(class_ref, "setSurface", "(Landroid/view/Surface;)V");
+                try
+                {
+                    JValue* __args = stackalloc JValue [1];
+                    __args [0] = new JValue(value);
+
+                    if (((object) this).GetType() == ThresholdType)
+                        JNIEnv.CallVoidMethod(Handle, id_setSurface_Landroid_view_Surface_, __args);
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setSurface", "(Landroid/view/Surface;)V"), __args);
                 }
                 finally
                 {

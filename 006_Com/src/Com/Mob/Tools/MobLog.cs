@@ -5,7 +5,6 @@ using Java.Lang;
 using Android.Content;
 using Android.OS;
 using Java.IO;
-using Java.Util;
 
 namespace Com.Mob.Tools {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mob.tools']/class[@name='MobLog']"

@@ -1,7 +1,6 @@
 using System;
 using Android.Content;
 using Android.Runtime;
-using Android.Util;
 using Android.Widget;
 
 namespace Com.Mob.Tools.Gui {

@@ -5,7 +5,6 @@ using Java.Lang;
 using Android.Content;
 using Android.OS;
 using Java.IO;
-using Java.Util;
 
 namespace Com.Mob.Tools.Log {
 	[Register ("com/mob/tools/log/NLog", DoNotGenerateAcw=true)]
@@ -131,7 +130,7 @@ namespace Com.Mob.Tools.Log {
 		}
 
 		static IntPtr id_setCollector_Ljava_lang_String_Lcom_mob_tools_log_LogCollector_;
-		public static void SetCollector (string p0, Com.Mob.Tools.Log.LogCollector p1)
+		public static void SetCollector (string p0, Com.Mob.Tools.Log.ILogCollector p1)
 		{
 			if (id_setCollector_Ljava_lang_String_Lcom_mob_tools_log_LogCollector_ == IntPtr.Zero)
 				id_setCollector_Ljava_lang_String_Lcom_mob_tools_log_LogCollector_ = JNIEnv.GetStaticMethodID (class_ref, "setCollector", "(Ljava/lang/String;Lcom/mob/tools/log/LogCollector;)V");

@@ -4,7 +4,6 @@ using Java.Lang;
 using Android.Content;
 using Android.OS;
 using Java.IO;
-using Java.Util;
 
 namespace Com.Mob.Tools.Log {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mob.tools.log']/class[@name='NativeErrorHandler']"

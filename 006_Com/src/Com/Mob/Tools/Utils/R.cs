@@ -1,6 +1,5 @@
 using Android;
 using Android.Runtime;
-using Java.Util;
 using Java.Interop;
 using System;
 
