@@ -352,7 +352,7 @@ namespace DaltaRo
 					// True when no entry of the current playlist belongs to this device.
 					var existInGroup = playlist.All(p=>p.DeviceID!=id);
 					if(existInGroup){
-						await AddToPlaylist(playId, new PlayList(){
+						await AddToPlaylist(playId, DeviceManager.GetPlaylistByDeviceId(id) ?? new PlayList(){
 							DeviceID = id
 						});
 					}

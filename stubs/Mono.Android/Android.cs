@@ -20,6 +20,27 @@ namespace Android.App {
 	public class Activity : Android.Content.Context {
 		public Activity () {}
 		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public Application Application {
+			get { return (Application) Application.Context; }
+		}
+
+		protected internal virtual void OnCreate (Android.OS.Bundle savedInstanceState) {}
+		protected internal virtual void OnStart () {}
+		protected internal virtual void OnResume () {}
+		protected internal virtual void OnPause () {}
+		protected internal virtual void OnStop () {}
+		protected internal virtual void OnActivityResult (int requestCode, Result resultCode, Android.Content.Intent data) {}
+
+		/// <summary>
+		/// The started activity is the device's: it answers on the console, and its answer comes
+		/// back through OnActivityResult before this returns.
+		/// </summary>
+		public virtual void StartActivityForResult (Android.Content.Intent intent, int requestCode)
+		{
+			Android.Content.Intent answer = Android.Content.Intent.Answer (intent);
+			OnActivityResult (requestCode, answer == null ? Result.Canceled : Result.Ok, answer);
+		}
 	}
 }
 
@@ -29,6 +50,23 @@ namespace Android.Content {
 	public abstract class Context : Java.Lang.Object {
 		protected Context () {}
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public ContentResolver ContentResolver {
+			get { return new ContentResolver (); }
+		}
+
+		public Android.Content.PM.PackageManager PackageManager {
+			get { return new Android.Content.PM.PackageManager (); }
+		}
+
+		public string PackageName {
+			get { return PackageManager.Manifest.Attribute ("package").Value; }
+		}
+
+		public virtual void StartActivity (Intent intent)
+		{
+			Console.WriteLine ("[android] start activity " + intent.Action + " " + intent.Data);
+		}
 	}
 }
 
@@ -36,6 +74,7 @@ namespace Android.OS {
 
 	[Register ("android/os/Bundle", DoNotGenerateAcw=true)]
 	public sealed class Bundle : Java.Lang.Object {
+		public Bundle () {}
 		Bundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
@@ -69,11 +108,45 @@ namespace Android.Views {
 	[Register ("android/view/View", DoNotGenerateAcw=true)]
 	public class View : Java.Lang.Object {
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		public View (Android.Content.Context context)
+		{
+			Context = context;
+		}
+
+		public Android.Content.Context Context { get; private set; }
+		public int Id { get; set; }
+		public ViewStates Visibility { get; set; }
+
+		public T FindViewById<T> (int id) where T : View
+		{
+			return (T) Find (id);
+		}
+
+		internal virtual View Find (int id)
+		{
+			return Id == id ? this : null;
+		}
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw=true)]
 	public abstract class ViewGroup : View {
+		readonly System.Collections.Generic.List<View> children = new System.Collections.Generic.List<View> ();
+
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected ViewGroup (Android.Content.Context context) : base (context) {}
+
+		public virtual void AddView (View child)
+		{
+			children.Add (child);
+		}
+
+		internal override View Find (int id)
+		{
+			View found = base.Find (id);
+			for (int i = 0; found == null && i < children.Count; i++)
+				found = children [i].Find (id);
+			return found;
+		}
 	}
 
 	[Register ("android/view/Surface", DoNotGenerateAcw=true)]
@@ -87,6 +160,7 @@ namespace Android.Widget {
 	[Register ("android/widget/FrameLayout", DoNotGenerateAcw=true)]
 	public class FrameLayout : Android.Views.ViewGroup {
 		protected FrameLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		public FrameLayout (Android.Content.Context context) : base (context) {}
 	}
 
 	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw=true)]

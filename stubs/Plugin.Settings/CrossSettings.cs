@@ -39,7 +39,7 @@ namespace Plugin.Settings
 			{
 				var path = Environment.GetEnvironmentVariable("DALTARO_SETTINGS");
 				if (string.IsNullOrEmpty(path))
-					path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DaltaRo", "settings.json");
+					path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "DaltaRo", "settings.json");
 				return path;
 			}
 		}

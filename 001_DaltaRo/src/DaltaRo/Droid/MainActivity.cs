@@ -35,7 +35,7 @@ namespace DaltaRo.Droid
 
         public static Activity CurrentContext { get; private set; }
 
-        public static Application CurrentApp { get; private set; }
+        public static Android.App.Application CurrentApp { get; private set; }
 
         public static VideoSelectorDroid VideoSelector { get; set; }
 

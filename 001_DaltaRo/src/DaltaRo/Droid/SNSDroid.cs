@@ -10,7 +10,6 @@ using Com.Umeng.Socialize.Media;
 using Newtonsoft.Json;
 using CN.Sharesdk.Framework;
 using CN.Sharesdk.Wechat.Friends;
-using Java.Util;
 using DaltaRo.Droid;
 using DaltaRo;
 

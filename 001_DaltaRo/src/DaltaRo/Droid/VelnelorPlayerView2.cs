@@ -8,7 +8,7 @@ using Xamarin.Forms.Platform.Android;
 
 namespace DaltaRo.Droid
 {
-	public class VelnelorPlayerView2 : FrameLayout, BasePlayer.IPlayEventListener
+	public class VelnelorPlayerView : FrameLayout, BasePlayer.IPlayEventListener
 	{
 		/// <summary>
 		/// Event codes raised by VodPlayer; any code not listed here is ignored.
@@ -26,7 +26,7 @@ namespace DaltaRo.Droid
 		private TextView durationText;
 		private VodPlayer _player;
 
-		public VelnelorPlayerView2(Context context) : base(context)
+		public VelnelorPlayerView(Context context) : base(context)
 		{
 			// Inflated without a parent and then added, so this FrameLayout becomes the root of
 			// the layout.
@@ -45,6 +45,11 @@ namespace DaltaRo.Droid
 				_item = value;
 				SetDuration();
 			}
+		}
+
+		public ImageView StateImage
+		{
+			get { return statusImage; }
 		}
 
 		public VodPlayer Player

@@ -6,6 +6,7 @@ using DaltaRo.Droid;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(VideoPlayerPanel2), typeof(VideoPlayerPanelAndroidRenderer2))]
 namespace DaltaRo.Droid
 {
 	/// <summary>
