@@ -280,7 +280,7 @@ namespace DaltaRo
 
 
 				}
-				else if (Status == (int)VideoStatus.Converting)
+				else if (Status == (int)VideoStatus.Uploaded)
 				{
 					if (encodingLayout == null)
 						CreateEncodingLayout();

@@ -279,7 +279,7 @@ namespace DaltaRo
                 FileInfo fileInfo = query.QueryFile(profile, servieType, fileName, fileDir);
                 // A link is produced only once the file has reached the SERVICE_VIEW status on the
                 // video-on-demand service; otherwise null is returned.
-                if (fileInfo.status == (int)VideoStatus.CDNSucess && fileInfo.serviceType == ServiceType.Vod) {
+                if (fileInfo.status == (int)VideoStatus.Success && fileInfo.serviceType == ServiceType.Vod) {
                     // Link lifetime passed to the SDK, 3600 (one hour if the unit is seconds).
                     long duration = 3600;
                     string watermark = string.Empty;

@@ -17,6 +17,7 @@ var store = new Store(statePath, Path.Combine(AppContext.BaseDirectory, "seed.js
 var S = store.S;
 var J = new JsonSerializerOptions { PropertyNamingPolicy = null, IncludeFields = true };
 const string Svc = "/FitVideo.svc";
+const int Ready = 0;   // the app's VideoStatus.Success: an assembled file is ready for viewing (no transcoding)
 var app = builder.Build();
 
 IResult Err(int status) => Results.StatusCode(status);
@@ -191,7 +192,7 @@ app.MapPost(Svc + "/Video/Add", (AddVideoRequest r, int? eid, int? gid) => Locke
         File.WriteAllBytes(Path.Combine(store.ImageDir, v.id + ".jpg"), r.thumbnail);
         v.Thumbnail_URL = v.ScreenShot_URL = "/images/" + v.id + ".jpg";
     }
-    var f = S.Files.FirstOrDefault(x => x.fileName == v.filename && x.status == 214);
+    var f = S.Files.FirstOrDefault(x => x.fileName == v.filename && x.status == Ready);
     if (f != null) { v.url = f.url; v.ready = true; v.duration = f.duration; }
     S.Videos.Add(v);
     return Saved(v.id.ToString());
@@ -245,7 +246,7 @@ app.MapPost("/upload", async (HttpRequest req) =>
         f.fileKey = q["fileKey"];
         if (int.TryParse(q["serviceType"], out var st)) f.serviceType = st;
         if (int.TryParse(q["fileType"], out var ft)) f.fileType = ft;
-        if (f.status != 214)
+        if (f.status != Ready)
         {
             using (var fs = new FileStream(MediaPath(name) + ".part", FileMode.OpenOrCreate, FileAccess.Write))
             {
@@ -256,12 +257,12 @@ app.MapPost("/upload", async (HttpRequest req) =>
             if (Store.AddRange(f.Ranges, offset, offset + data.Length) == total)
             {
                 File.Move(MediaPath(name) + ".part", MediaPath(name), true);
-                f.status = 214;
+                f.status = Ready;
                 f.url = "http://www.videoservice.example:8088/media/" + Uri.EscapeDataString(name);
                 foreach (var v in S.Videos.Where(v => v.filename == name && !v.deleted)) { v.url = f.url; v.ready = true; v.duration = f.duration; v.lastupdate = DateTime.Now; }
             }
         }
-        return Saved(new { received = f.status == 214 ? f.total : f.Ranges.Sum(r => r[1] - r[0]) });
+        return Saved(new { received = f.status == Ready ? f.total : f.Ranges.Sum(r => r[1] - r[0]) });
     });
 });
 
@@ -280,7 +281,7 @@ var types = new FileExtensionContentTypeProvider();
 string TypeOf(string n) => types.TryGetContentType(n, out var t) ? t : "application/octet-stream";
 
 app.MapGet("/media/{name}", (string name) => Locked(() =>
-    S.Files.Any(f => f.fileName == name && f.status == 214) ? Results.File(MediaPath(name), TypeOf(name), enableRangeProcessing: true) : Err(404)));
+    S.Files.Any(f => f.fileName == name && f.status == Ready) ? Results.File(MediaPath(name), TypeOf(name), enableRangeProcessing: true) : Err(404)));
 
 app.MapGet("/images/{name}", (string name) =>
 {

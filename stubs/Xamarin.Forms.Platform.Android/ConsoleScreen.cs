@@ -655,19 +655,29 @@ namespace Xamarin.Forms.Platform.Android
 				renderers.Remove(gone);
 			}
 			foreach (VisualElement element in rendered)
+				CreateRenderer(element);
+		}
+
+		/// <summary>As on Android, an element's renderer is made as soon as the element joins the app.</summary>
+		internal static void OnDescendantAdded(object sender, ElementEventArgs e)
+		{
+			if (e.Element is VisualElement element && HasRenderer(element))
+				CreateRenderer(element);
+		}
+
+		static void CreateRenderer(VisualElement element)
+		{
+			if (renderers.ContainsKey(element))
+				return;
+			Safe(() =>
 			{
-				if (renderers.ContainsKey(element))
-					continue;
-				Safe(() =>
-				{
-					var renderer = (IConsoleRenderer)Activator.CreateInstance(Registrar.Registered.GetHandlerType(element.GetType()));
-					renderers[element] = renderer;
+				var renderer = (IConsoleRenderer)Activator.CreateInstance(Registrar.Registered.GetHandlerType(element.GetType()));
+				renderers[element] = renderer;
 #pragma warning disable CS0618
-					renderer.SetContext(Forms.Context);
+				renderer.SetContext(Forms.Context);
 #pragma warning restore CS0618
-					renderer.SetElement(element);
-				});
-			}
+				renderer.SetElement(element);
+			});
 		}
 
 		static void Safe(Action action)

@@ -82,6 +82,7 @@ namespace Xamarin.Forms.Platform.Android
 			Init();
 			Application.SetCurrentApplication(application);
 			Application = application;
+			application.DescendantAdded += ConsoleScreen.OnDescendantAdded;
 			ConsoleScreen.Reset();
 		}
 
