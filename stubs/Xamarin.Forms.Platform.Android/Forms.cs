@@ -214,9 +214,24 @@ namespace Xamarin.Forms.Platform.Android
 
 			public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => http.GetStreamAsync(uri);
 
-			public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("no isolated storage on the console");
+			public IIsolatedStorageFile GetUserStoreForApplication() => new Store();
 
 			public void OpenUriAction(Uri uri) => Console.WriteLine("(open " + uri + ")");
+
+			/// <summary>The app's isolated storage (the image cache): a folder in the user's data folder.</summary>
+			class Store : IIsolatedStorageFile
+			{
+				static readonly string root = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData, System.Environment.SpecialFolderOption.DoNotVerify), "DaltaRo", "isolated");
+
+				static string Full(string path) => Path.Combine(root, path);
+
+				public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+				public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+				public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+				public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+				public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(File.Open(Full(path), mode, access));
+				public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(File.Open(Full(path), mode, access, share));
+			}
 
 			public void StartTimer(TimeSpan interval, Func<bool> callback)
 			{
