@@ -70,12 +70,14 @@ namespace Xamarin.Forms.Platform.Android
 			HasQuit = false;
 		}
 
+		// MessagingCenter keeps its subscribers weakly, so the owner lives as long as the screen.
+		static readonly object owner = new object();
+
 		internal static void Subscribe()
 		{
 			if (subscribed)
 				return;
 			subscribed = true;
-			var owner = new object();
 			MessagingCenter.Subscribe<Page, AlertArguments>(owner, Page.AlertSignalName, (page, a) =>
 			{
 				var answers = a.Accept != null ? new[] { a.Accept, a.Cancel } : new[] { a.Cancel };

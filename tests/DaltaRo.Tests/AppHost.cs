@@ -54,6 +54,18 @@ namespace DaltaRo.Tests
 		}
 
 		/// <summary>
+		/// The app goes to the background and comes back (OnPause, OnResume).
+		/// </summary>
+		public static string Resume()
+		{
+			var android = new Instrumentation();
+			android.CallActivityOnPause(Activity);
+			android.CallActivityOnResume(Activity);
+			ConsoleScreen.RunPending(ConsoleScreen.Idle);
+			return ConsoleScreen.Render();
+		}
+
+		/// <summary>
 		/// Runs one console command; answers are what the devices read (a picked file, a scanned
 		/// code, the WeChat account). Returns the screen after it.
 		/// </summary>
@@ -73,6 +85,8 @@ namespace DaltaRo.Tests
 			var line = ConsoleScreen.Render().Split('\n').First(l => l.Contains(text) && Regex.IsMatch(l, @"^\s*\[\d+\]"));
 			return int.Parse(Regex.Match(line, @"\[(\d+)\]").Groups[1].Value);
 		}
+
+		public static string Screen() => ConsoleScreen.Render();
 
 		public static string Tap(string text, params string[] answers) => Do("tap " + Number(text), answers);
 

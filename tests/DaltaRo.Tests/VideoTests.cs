@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.Runtime;
+using Xunit;
+using static DaltaRo.Tests.AppHost;
+
+namespace DaltaRo.Tests
+{
+	/// <summary>
+	/// J3-J9: the gym's videos, publishing and the upload queue.
+	/// </summary>
+	[Collection(ServerCollection.Name)]
+	public class VideoTests
+	{
+		/// <summary>
+		/// A member publishes a video, which is uploaded; the screen is the gym's latest videos.
+		/// </summary>
+		static string Published(string title)
+		{
+			Member();
+			Publish(title);
+			WaitFor(() => VideoManager.GetUploadingVideo(Settings.UserID).Count == 0);
+			Do("back");
+			if (Screen().Contains("] list"))
+				Do("refresh " + Number("] list"));
+			else
+				Resume();
+			return WaitFor(() => Screen().Contains("label: " + title));
+		}
+
+		[Fact]
+		public void PublishingUploadsTheVideoAndAsksForATitle()
+		{
+			Member();
+			string file = Path.Combine(Path.GetTempPath(), "publish-" + Guid.NewGuid() + ".mp4");
+			File.WriteAllBytes(file, Enumerable.Range(0, 500000).Select(i => (byte)i).ToArray());
+			Tap("image: Add", file);
+			Assert.Contains("请输入视频名称", Tap("toolbar: 保存"));
+			Do("tap 1");
+			Type("输入名称", "Squat");
+			Assert.Contains("--- UploadPage", Tap("toolbar: 保存"));
+
+			var item = VideoManager.GetVideoItems().Single(v => v.Title == "Squat");
+			Assert.True(item.PlayID > 0);
+			string screen = WaitFor(() => VideoManager.GetUploadingVideo(Settings.UserID).Count == 0);
+			Assert.DoesNotContain("Squat", screen);
+			var uploaded = Cloud(item.FileName);
+			Assert.Equal(500000, uploaded.fileSize);
+			Assert.Equal((int)VideoStatus.Success, uploaded.status);
+		}
+
+		[Fact]
+		public void LatestVideosLoadRefreshAndPageOn()
+		{
+			Published("Lunge");
+			Publish("Plank");
+			WaitFor(() => VideoManager.GetUploadingVideo(Settings.UserID).Count == 0);
+			Do("back");
+			Do("refresh " + Number("] list"));
+			string screen = WaitFor(() => Screen().Contains("label: Plank"));
+
+			Assert.True(screen.IndexOf("Plank") < screen.IndexOf("Lunge"), screen);
+			Assert.Contains("点击获取更多", screen);
+			Assert.Contains("Lunge", Tap("点击获取更多"));
+		}
+
+		[Fact]
+		public void PlayingAVideoDrivesTheCloudPlayer()
+		{
+			Published("Row");
+			var trace = new StringWriter();
+			JNIEnv.Trace = trace;
+			try
+			{
+				Tap("image: Play2");
+			}
+			finally
+			{
+				JNIEnv.Trace = null;
+			}
+
+			Assert.Contains("VodPlayer.setDataSource (Ljava/lang/String;Ljava/lang/String;)V", trace.ToString());
+			Assert.Contains("VodPlayer.start ()V", trace.ToString());
+		}
+
+		[Fact]
+		public void SharingAVideoSendsItsLinkToWeChat()
+		{
+			Published("Dip");
+			var output = new StringWriter();
+			var console = Console.Out;
+			Console.SetOut(output);
+			try
+			{
+				Tap("button: Share");
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+
+			Assert.Contains("[share] to Weixin, WeixinCircle: text: Dip; title: Dip; url: http://www.videoshare.example/Mobile/MobileVideo/", output.ToString());
+		}
+
+		[Fact]
+		public void DeletingAVideoAsksAndRemovesItFromTheGym()
+		{
+			Published("Curl");
+			Assert.Contains("确实要删除Curl?", Tap("button: Remove"));
+			Do("tap 2");
+			Assert.Contains("Curl", Do("refresh " + Number("] list")));
+
+			Tap("button: Remove");
+			Do("tap 1");
+			Assert.DoesNotContain("Curl", Do("refresh " + Number("] list")));
+		}
+
+		[Fact]
+		public void EditingAVideoSavesTitleAndDescription()
+		{
+			Published("Press");
+			Tap("button: TVOut");
+			Type("输入名称", "Overhead press");
+			Type("editor", "Strict form");
+			Tap("toolbar: 保存");
+
+			Do("refresh " + Number("] list"));
+			Assert.Contains("Overhead press", WaitFor(() => Screen().Contains("Overhead press")));
+			Assert.Equal("Strict form", VideoManager.GetVideoItems().Single(v => v.Title == "Overhead press").Description);
+		}
+
+		[Fact]
+		public void UploadQueueRetriesAFailedUploadAndDeletesWithTheCloudFile()
+		{
+			Member();
+			Publish("Pull up", 400000);
+			var item = VideoManager.GetVideoItems().Single(v => v.Title == "Pull up");
+			WaitFor(() => VideoManager.GetUploadingVideo(Settings.UserID).Count == 0);
+			// The upload failed: the cloud has no file and the phone knows it.
+			System.Threading.Tasks.Task.Run(() => JsonHelper3.GetAsync<bool>("http://access.mediahost.example/delete?fileName=" + item.FileName)).Wait();
+			VideoManager.UpdateStatus(item, (int)VideoStatus.UploadFail);
+
+			Do("back");
+			Tap("image: Inprogress");
+			Assert.Contains("上传失败", Screen());
+			Assert.Contains("视频未发布成功", WaitFor(() => Screen().Contains("视频未发布成功")));
+			Do("tap 1");
+			WaitFor(() => VideoManager.GetVideoItemByPlayId(item.PlayID).Status == (int)VideoStatus.Uploaded);
+			Assert.Equal(400000, Cloud(item.FileName).fileSize);
+
+			Do("tap " + (Number("action: 删除")));
+			Do("tap 1");
+			WaitFor(() => Cloud(item.FileName) == null);
+			Assert.Null(VideoManager.GetVideoItemByPlayId(item.PlayID));
+			Assert.Null(Cloud(item.FileName));
+		}
+
+		/// <summary>
+		/// The media host's record of an uploaded file, or null when it has none.
+		/// </summary>
+		static Velnelor.Cloud.FileInfo Cloud(string fileName)
+		{
+			try
+			{
+				return System.Threading.Tasks.Task.Run(() => JsonHelper3.GetAsync<Velnelor.Cloud.FileInfo>("http://access.mediahost.example/query?fileName=" + fileName)).Result;
+			}
+			catch (AggregateException)
+			{
+				return null;
+			}
+		}
+	}
+}
