@@ -80,6 +80,8 @@ namespace Xamarin.Forms.Platform.Android
 			if (application == null)
 				throw new ArgumentNullException(nameof(application));
 			Init();
+			// The handlers the last application left waiting (on its dialogs) are not waited for.
+			Interlocked.Exchange(ref operations, 0);
 			Application.SetCurrentApplication(application);
 			Application = application;
 			application.DescendantAdded += ConsoleScreen.OnDescendantAdded;
@@ -160,7 +162,11 @@ namespace Xamarin.Forms.Platform.Android
 
 			public override void OperationStarted() => Interlocked.Increment(ref operations);
 
-			public override void OperationCompleted() => Interlocked.Decrement(ref operations);
+			public override void OperationCompleted()
+			{
+				if (Interlocked.Decrement(ref operations) < 0)
+					Interlocked.Exchange(ref operations, 0);
+			}
 
 			public override SynchronizationContext CreateCopy() => this;
 		}

@@ -93,6 +93,26 @@ namespace DaltaRo.Tests
 		public static string Type(string field, string text) => Do("type " + Number(field) + " " + text);
 
 		/// <summary>
+		/// What the app prints on the console while the action runs (analytics, shares, the host's
+		/// devices).
+		/// </summary>
+		public static string Printed(Action action)
+		{
+			var output = new StringWriter();
+			var console = Console.Out;
+			Console.SetOut(output);
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			return output.ToString();
+		}
+
+		/// <summary>
 		/// Waits for work that runs off the main thread (an upload) to show on the screen.
 		/// </summary>
 		public static string WaitFor(Func<bool> done)

@@ -88,19 +88,8 @@ namespace DaltaRo.Tests
 		public void SharingAVideoSendsItsLinkToWeChat()
 		{
 			Published("Dip");
-			var output = new StringWriter();
-			var console = Console.Out;
-			Console.SetOut(output);
-			try
-			{
-				Tap("button: Share");
-			}
-			finally
-			{
-				Console.SetOut(console);
-			}
 
-			Assert.Contains("[share] to Weixin, WeixinCircle: text: Dip; title: Dip; url: http://www.videoshare.example/Mobile/MobileVideo/", output.ToString());
+			Assert.Contains("[share] to Weixin, WeixinCircle: text: Dip; title: Dip; url: http://www.videoshare.example/Mobile/MobileVideo/", Printed(() => Tap("button: Share")));
 		}
 
 		[Fact]
