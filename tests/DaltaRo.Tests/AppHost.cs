@@ -90,6 +90,27 @@ namespace DaltaRo.Tests
 
 		public static string Tap(string text, params string[] answers) => Do("tap " + Number(text), answers);
 
+		/// <summary>
+		/// Taps the list row that shows text.
+		/// </summary>
+		public static string TapRow(string text, params string[] answers)
+		{
+			var lines = ConsoleScreen.Render().Split('\n').ToList();
+			var row = lines.Take(lines.FindIndex(l => l.Contains(text))).Last(l => l.Contains("] row "));
+			return Do("tap " + Regex.Match(row, @"\[(\d+)\]").Groups[1].Value, answers);
+		}
+
+		/// <summary>
+		/// Taps the first line showing text after the line that shows row (a cell's button or
+		/// context action).
+		/// </summary>
+		public static string TapIn(string row, string text, params string[] answers)
+		{
+			var lines = ConsoleScreen.Render().Split('\n').ToList();
+			var line = lines.Skip(lines.FindIndex(l => l.Contains(row))).First(l => l.Contains(text));
+			return Do("tap " + Regex.Match(line, @"\[(\d+)\]").Groups[1].Value, answers);
+		}
+
 		public static string Type(string field, string text) => Do("type " + Number(field) + " " + text);
 
 		/// <summary>
@@ -120,6 +141,19 @@ namespace DaltaRo.Tests
 			for (var deadline = DateTime.UtcNow.AddSeconds(20); !done() && DateTime.UtcNow < deadline; Thread.Sleep(100))
 				ConsoleScreen.RunPending(TimeSpan.FromMilliseconds(50));
 			return ConsoleScreen.Render();
+		}
+
+		/// <summary>
+		/// Reloads the gym's latest videos (pull-to-refresh, or a resume while the list is empty)
+		/// until title shows.
+		/// </summary>
+		public static string Refreshed(string title)
+		{
+			if (Screen().Contains("] list"))
+				Do("refresh " + Number("] list"));
+			else
+				Resume();
+			return WaitFor(() => Screen().Contains("label: " + title));
 		}
 
 		/// <summary>

@@ -22,11 +22,7 @@ namespace DaltaRo.Tests
 			Publish(title);
 			WaitFor(() => VideoManager.GetUploadingVideo(Settings.UserID).Count == 0);
 			Do("back");
-			if (Screen().Contains("] list"))
-				Do("refresh " + Number("] list"));
-			else
-				Resume();
-			return WaitFor(() => Screen().Contains("label: " + title));
+			return Refreshed(title);
 		}
 
 		[Fact]
