@@ -134,6 +134,25 @@ namespace DaltaRo.Tests
 		}
 
 		/// <summary>
+		/// The Java members that the action's calls reach, one "class.name signature" a line, as the
+		/// Android host stand-in traces them.
+		/// </summary>
+		public static string Reached(Action action)
+		{
+			var trace = new StringWriter();
+			Android.Runtime.JNIEnv.Trace = trace;
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Android.Runtime.JNIEnv.Trace = null;
+			}
+			return trace.ToString();
+		}
+
+		/// <summary>
 		/// Waits for work that runs off the main thread (an upload) to show on the screen.
 		/// </summary>
 		public static string WaitFor(Func<bool> done)

@@ -4,30 +4,12 @@ using Android.Runtime;
 using Com.Mob.Tools.Log;
 using EVVONEX.Cloud.Android.Playutils;
 using Xunit;
+using static DaltaRo.Tests.AppHost;
 
 namespace DaltaRo.Tests
 {
 	public class BindingTests
 	{
-		/// <summary>
-		/// The Java members the calls reach, one "class.name signature" a line, as the Android host
-		/// stand-in traces them.
-		/// </summary>
-		static string Reached(Action calls)
-		{
-			var trace = new StringWriter();
-			JNIEnv.Trace = trace;
-			try
-			{
-				calls();
-			}
-			finally
-			{
-				JNIEnv.Trace = null;
-			}
-			return trace.ToString();
-		}
-
 		[Fact]
 		public void VodPlayerCallsReachTheJavaPlayerWithTheBoundSignatures()
 		{

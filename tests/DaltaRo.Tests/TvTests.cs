@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Android.Runtime;
 using Xunit;
 using static DaltaRo.Tests.AppHost;
 
@@ -96,20 +95,11 @@ namespace DaltaRo.Tests
 		public void PreviewingATvVideoPlaysItOnThePhone()
 		{
 			Playing("Burpee");
-			var trace = new StringWriter();
-			JNIEnv.Trace = trace;
-			try
-			{
-				TapIn("label: Burpee", "tap: StackLayout");
-			}
-			finally
-			{
-				JNIEnv.Trace = null;
-			}
+			string reached = Reached(() => TapIn("label: Burpee", "tap: StackLayout"));
 
 			Assert.Contains("view: VideoPlayerPanel", Screen());
-			Assert.Contains("VodPlayer.setDataSource (Ljava/lang/String;Ljava/lang/String;)V", trace.ToString());
-			Assert.Contains("VodPlayer.start ()V", trace.ToString());
+			Assert.Contains("VodPlayer.setDataSource (Ljava/lang/String;Ljava/lang/String;)V", reached);
+			Assert.Contains("VodPlayer.start ()V", reached);
 		}
 
 		[Fact]
@@ -156,20 +146,11 @@ namespace DaltaRo.Tests
 		{
 			Playing("Squat jump");
 			Tap("tap: StackLayout");
-			var trace = new StringWriter();
-			JNIEnv.Trace = trace;
-			try
-			{
-				new Android.App.Instrumentation().CallActivityOnPause(Activity);
-			}
-			finally
-			{
-				JNIEnv.Trace = null;
-			}
+			string reached = Reached(() => new Android.App.Instrumentation().CallActivityOnPause(Activity));
 			Database.ClearTable<Monitor>();
 			Resume();
 
-			Assert.Contains("VodPlayer.stop ()V", trace.ToString());
+			Assert.Contains("VodPlayer.stop ()V", reached);
 			WaitFor(() => Database.GetDeviceByDeviceId(1001) != null);
 			Assert.Equal("Hall TV", Database.GetDeviceByDeviceId(1001).DeviceName);
 		}

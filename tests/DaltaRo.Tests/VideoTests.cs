@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Android.Runtime;
 using Xunit;
 using static DaltaRo.Tests.AppHost;
 
@@ -65,19 +64,10 @@ namespace DaltaRo.Tests
 		public void PlayingAVideoDrivesTheCloudPlayer()
 		{
 			Published("Row");
-			var trace = new StringWriter();
-			JNIEnv.Trace = trace;
-			try
-			{
-				Tap("image: Play2");
-			}
-			finally
-			{
-				JNIEnv.Trace = null;
-			}
+			string reached = Reached(() => Tap("image: Play2"));
 
-			Assert.Contains("VodPlayer.setDataSource (Ljava/lang/String;Ljava/lang/String;)V", trace.ToString());
-			Assert.Contains("VodPlayer.start ()V", trace.ToString());
+			Assert.Contains("VodPlayer.setDataSource (Ljava/lang/String;Ljava/lang/String;)V", reached);
+			Assert.Contains("VodPlayer.start ()V", reached);
 		}
 
 		[Fact]
