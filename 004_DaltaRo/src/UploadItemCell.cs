@@ -267,8 +267,8 @@ namespace DaltaRo
 			if (video != null && video != _item)
 			{
 				_item = video;
-				// WAIT shares the upload panel. Any status other than UPLOADING, WAIT or ENCODING
-				// falls to the failed panel.
+				// Publishing shares the upload panel. Any status other than Uploading, Publishing or
+				// Uploaded falls to the failed panel.
 				if (Status == (int)VideoStatus.Uploading || Status == (int)VideoStatus.Publishing)
 				{
 					// The panel is created lazily, so the Hide helpers must tolerate a null panel.

@@ -277,7 +277,7 @@ namespace DaltaRo
             try {
                 IVelnelorQuery query = DependencyService.Get<IVelnelorQuery>();
                 FileInfo fileInfo = query.QueryFile(profile, servieType, fileName, fileDir);
-                // A link is produced only once the file has reached the SERVICE_VIEW status on the
+                // A link is produced only once the file has reached the Success status on the
                 // video-on-demand service; otherwise null is returned.
                 if (fileInfo.status == (int)VideoStatus.Success && fileInfo.serviceType == ServiceType.Vod) {
                     // Link lifetime passed to the SDK, 3600 (one hour if the unit is seconds).

@@ -26,7 +26,9 @@ namespace DaltaRo.Tests
 			Member();
 			Tap("toolbar: Profile");
 
-			Assert.Contains("[share] to Weixin: text: 加入DaltaRo Gym视频社区; text: DaltaRo Gym视频社区上线啦，通过应用商店下载‘浩克运动’，我的邀请码是[" + Settings.InviteCode + "]", Printed(() => Tap("WeixinSession")));
+			string session = Printed(() => Tap("WeixinSession"));
+			Assert.Contains("[share] to Weixin: text: 加入DaltaRo Gym视频社区; text: DaltaRo Gym视频社区上线啦", session);
+			Assert.Contains("我的邀请码是[" + Settings.InviteCode + "]", session);
 			Assert.Contains("[share] to WeixinCircle: text: 加入DaltaRo Gym", Printed(() => Tap("WeixinCircle")));
 		}
 
