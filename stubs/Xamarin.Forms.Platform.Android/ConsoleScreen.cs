@@ -113,8 +113,8 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			try { Console.OutputEncoding = Encoding.UTF8; } catch (Exception) { }
 			ConsolePlatform.EnterLoop();
-			// The reader reads one line only when asked, so stand-ins that read Console.In themselves
-			// while a command runs get the lines meant for them.
+			// The reader reads one line only when asked, so a device's Ask while a command runs gets
+			// the line meant for it.
 			lines = new BlockingCollection<string>();
 			wanted = new SemaphoreSlim(0);
 			asked = false;

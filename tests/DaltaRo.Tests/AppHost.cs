@@ -82,9 +82,10 @@ namespace DaltaRo.Tests
 		/// </summary>
 		public static int Number(string text)
 		{
-			var line = ConsoleScreen.Render().Split('\n').First(l => l.Contains(text) && Regex.IsMatch(l, @"^\s*\[\d+\]"));
-			return int.Parse(Regex.Match(line, @"\[(\d+)\]").Groups[1].Value);
+			return NumberOf(ConsoleScreen.Render().Split('\n').First(l => l.Contains(text) && Regex.IsMatch(l, @"^\s*\[\d+\]")));
 		}
+
+		static int NumberOf(string line) => int.Parse(Regex.Match(line, @"\[(\d+)\]").Groups[1].Value);
 
 		public static string Screen() => ConsoleScreen.Render();
 
@@ -97,7 +98,7 @@ namespace DaltaRo.Tests
 		{
 			var lines = ConsoleScreen.Render().Split('\n').ToList();
 			var row = lines.Take(lines.FindIndex(l => l.Contains(text))).Last(l => l.Contains("] row "));
-			return Do("tap " + Regex.Match(row, @"\[(\d+)\]").Groups[1].Value, answers);
+			return Do("tap " + NumberOf(row), answers);
 		}
 
 		/// <summary>
@@ -108,7 +109,7 @@ namespace DaltaRo.Tests
 		{
 			var lines = ConsoleScreen.Render().Split('\n').ToList();
 			var line = lines.Skip(lines.FindIndex(l => l.Contains(row))).First(l => l.Contains(text));
-			return Do("tap " + Regex.Match(line, @"\[(\d+)\]").Groups[1].Value, answers);
+			return Do("tap " + NumberOf(line), answers);
 		}
 
 		public static string Type(string field, string text) => Do("type " + Number(field) + " " + text);
