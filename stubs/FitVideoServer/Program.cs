@@ -18,6 +18,7 @@ var S = store.S;
 var J = new JsonSerializerOptions { PropertyNamingPolicy = null, IncludeFields = true };
 const string Svc = "/FitVideo.svc";
 const int Ready = 0;   // the app's VideoStatus.Success: an assembled file is ready for viewing (no transcoding)
+const int Publishing = 200;   // the app's VideoStatus.Publishing: the platform has part of the file (102 and below are the phone's own codes)
 var app = builder.Build();
 
 IResult Err(int status) => Results.StatusCode(status);
@@ -29,7 +30,8 @@ User FindUser(int id) => S.Users.FirstOrDefault(u => u.Id == id);
 Gym FindGym(int id) => S.Gyms.FirstOrDefault(g => g.Id == id);
 Controller FindController(int id) => S.Controllers.FirstOrDefault(c => c.Id == id);
 Video LiveVideo(int id) => S.Videos.FirstOrDefault(v => v.id == id && !v.deleted);
-IEnumerable<Video> GymVideos(int gid) => S.Videos.Where(v => v.GymId == gid && !v.deleted).OrderByDescending(v => v.id);
+// A gym's list holds a video once its file has arrived, as the app's SaveSyncedItem expects.
+IEnumerable<Video> GymVideos(int gid) => S.Videos.Where(v => v.GymId == gid && !v.deleted && v.ready).OrderByDescending(v => v.id);
 bool Same(string a, string b) => !string.IsNullOrEmpty(a) && string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
 
 // Answer shapes, named as the app's classes name them.
@@ -242,7 +244,7 @@ app.MapPost("/upload", async (HttpRequest req) =>
     {
         var f = S.Files.FirstOrDefault(x => x.fileName == name);
         if (f != null && f.total != total) { RemoveFile(f); f = null; }
-        if (f == null) S.Files.Add(f = new MediaFile { fileName = name, total = total, status = 102 });
+        if (f == null) S.Files.Add(f = new MediaFile { fileName = name, total = total, status = Publishing });
         f.fileKey = q["fileKey"];
         if (int.TryParse(q["serviceType"], out var st)) f.serviceType = st;
         if (int.TryParse(q["fileType"], out var ft)) f.fileType = ft;

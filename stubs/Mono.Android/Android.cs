@@ -30,6 +30,7 @@ namespace Android.App {
 		protected internal virtual void OnResume () {}
 		protected internal virtual void OnPause () {}
 		protected internal virtual void OnStop () {}
+		protected internal virtual void OnRestart () {}
 		protected internal virtual void OnActivityResult (int requestCode, Result resultCode, Android.Content.Intent data) {}
 
 		/// <summary>

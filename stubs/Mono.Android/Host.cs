@@ -60,6 +60,7 @@ namespace Android.App {
 		public void CallActivityOnResume (Activity activity) => activity.OnResume ();
 		public void CallActivityOnPause (Activity activity) => activity.OnPause ();
 		public void CallActivityOnStop (Activity activity) => activity.OnStop ();
+		public void CallActivityOnRestart (Activity activity) => activity.OnRestart ();
 	}
 
 	public class ProgressDialog {

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Forms' Android renderer: the console screen, which prints the page on top as numbered lines and takes commands (tap, type, complete, refresh, menu, back, quit).
+// Stand-in for Xamarin.Forms' Android renderer: the console screen, which prints the page on top as numbered lines and takes commands (tap, type, complete, refresh, menu, back, home, quit).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -16,7 +16,7 @@ namespace Xamarin.Forms.Platform.Android
 	/// </summary>
 	public static class ConsoleScreen
 	{
-		const string Help = "commands: tap N | N | type N TEXT | complete N | refresh N | menu | back | quit";
+		const string Help = "commands: tap N | N | type N TEXT | complete N | refresh N | menu | back | home | quit";
 
 		sealed class Item
 		{
@@ -50,6 +50,9 @@ namespace Xamarin.Forms.Platform.Android
 
 		/// <summary>The longest RunPending waits for async handlers to finish (default 10 s).</summary>
 		public static TimeSpan MaxWait { get; set; } = TimeSpan.FromSeconds(10);
+
+		/// <summary>The activity that loaded the application; the home command leaves it and comes back.</summary>
+		internal static global::Android.App.Activity Activity { get; set; }
 
 		/// <summary>Set by the quit command (and Device.PlatformServices.QuitApplication).</summary>
 		public static bool HasQuit { get; private set; }
@@ -269,6 +272,9 @@ namespace Xamarin.Forms.Platform.Android
 					case "back":
 						Back();
 						return;
+					case "home":
+						Home();
+						return;
 					case "tap":
 						Run(item?.Tap, "nothing to tap at " + n);
 						return;
@@ -349,6 +355,17 @@ namespace Xamarin.Forms.Platform.Android
 				top.Navigation.PopModalAsync();
 			else
 				Console.WriteLine("(back at the first page: the app would close)");
+		}
+
+		/// <summary>As the phone's home key, then the app chosen again: the activity is paused and stopped, then restarted, started and resumed.</summary>
+		static void Home()
+		{
+			var android = new global::Android.App.Instrumentation();
+			android.CallActivityOnPause(Activity);
+			android.CallActivityOnStop(Activity);
+			android.CallActivityOnRestart(Activity);
+			android.CallActivityOnStart(Activity);
+			android.CallActivityOnResume(Activity);
 		}
 
 		// ---- printing ----

@@ -18,6 +18,7 @@ namespace Xamarin.Forms.Platform.Android
 		protected void LoadApplication(Application application)
 		{
 			ConsolePlatform.LoadApplication(application);
+			ConsoleScreen.Activity = this;
 			_application = application;
 		}
 

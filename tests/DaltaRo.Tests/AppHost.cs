@@ -54,16 +54,9 @@ namespace DaltaRo.Tests
 		}
 
 		/// <summary>
-		/// The app goes to the background and comes back (OnPause, OnResume).
+		/// The app goes to the background and comes back (the screen's home command).
 		/// </summary>
-		public static string Resume()
-		{
-			var android = new Instrumentation();
-			android.CallActivityOnPause(Activity);
-			android.CallActivityOnResume(Activity);
-			ConsoleScreen.RunPending(ConsoleScreen.Idle);
-			return ConsoleScreen.Render();
-		}
+		public static string Resume() => Do("home");
 
 		/// <summary>
 		/// Runs one console command; answers are what the devices read (a picked file, a scanned

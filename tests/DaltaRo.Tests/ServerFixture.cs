@@ -23,7 +23,7 @@ namespace DaltaRo.Tests
 
 	public sealed class ServerFixture : IDisposable
 	{
-		readonly Process server;
+		Process server;
 		readonly StringBuilder output = new StringBuilder();
 		readonly IWebProxy previousProxy = HttpClient.DefaultProxy;
 
@@ -38,7 +38,14 @@ namespace DaltaRo.Tests
 			ProxyUrl = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
 			StateFile = Path.Combine(Directory.CreateTempSubdirectory("fitvideo-").FullName, "state.json");
+			Start();
+			HttpClient.DefaultProxy = new WebProxy(ProxyUrl);
+			Environment.SetEnvironmentVariable("HTTP_PROXY", ProxyUrl);
+		}
 
+		/// <summary>Starts the server on ProxyUrl with StateFile (again after Stop, on the state it left).</summary>
+		public void Start()
+		{
 			var start = new ProcessStartInfo("dotnet") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
 			foreach (var arg in new[] { FindServer(), "--urls", ProxyUrl, "--state", StateFile }) start.ArgumentList.Add(arg);
 			server = Process.Start(start);
@@ -58,8 +65,12 @@ namespace DaltaRo.Tests
 					try { probe.GetAsync(ProxyUrl + "/FitVideo.svc/Exerciser?wxOpenID=").GetAwaiter().GetResult(); break; }
 					catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException) { }
 				}
-			HttpClient.DefaultProxy = new WebProxy(ProxyUrl);
-			Environment.SetEnvironmentVariable("HTTP_PROXY", ProxyUrl);
+		}
+
+		/// <summary>The server stops as a crash stops it: requests in flight fail.</summary>
+		public void Stop()
+		{
+			try { if (!server.HasExited) server.Kill(true); server.WaitForExit(5000); } catch (InvalidOperationException) { }
 		}
 
 		/// <summary>The server built by the ProjectReference, in the test assembly's configuration (e.g. bin/Debug/net10.0).</summary>
@@ -81,7 +92,7 @@ namespace DaltaRo.Tests
 		{
 			HttpClient.DefaultProxy = previousProxy;
 			Environment.SetEnvironmentVariable("HTTP_PROXY", null);
-			try { if (!server.HasExited) server.Kill(true); server.WaitForExit(5000); } catch (InvalidOperationException) { }
+			Stop();
 			try { Directory.Delete(Path.GetDirectoryName(StateFile), true); } catch (IOException) { }
 		}
 	}

@@ -92,14 +92,20 @@ namespace DaltaRo.Tests
 		}
 
 		[Fact]
-		public void PreviewingATvVideoPlaysItOnThePhone()
+		public void PreviewingATvVideoPlaysItOnThePhoneAfterItsPageComesBack()
 		{
 			Playing("Burpee");
-			string reached = Reached(() => TapIn("label: Burpee", "tap: StackLayout"));
+			Do("menu");
+			TapRow("label: 最新视频");
+			Do("menu");
+			TapRow("label: Hall TV");
+			string reached = null;
+			string printed = Printed(() => reached = Reached(() => TapIn("label: Burpee", "tap: StackLayout")));
 
 			Assert.Contains("view: VideoPlayerPanel", Screen());
 			Assert.Contains("VodPlayer.setDataSource (Ljava/lang/String;Ljava/lang/String;)V", reached);
 			Assert.Contains("VodPlayer.start ()V", reached);
+			Assert.DoesNotContain("LogError", printed);
 		}
 
 		[Fact]
@@ -146,9 +152,8 @@ namespace DaltaRo.Tests
 		{
 			Playing("Squat jump");
 			Tap("tap: StackLayout");
-			string reached = Reached(() => new Android.App.Instrumentation().CallActivityOnPause(Activity));
 			Database.ClearTable<Monitor>();
-			Resume();
+			string reached = Reached(() => Resume());
 
 			Assert.Contains("VodPlayer.stop ()V", reached);
 			WaitFor(() => Database.GetDeviceByDeviceId(1001) != null);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 using static DaltaRo.Tests.AppHost;
 
@@ -12,6 +13,13 @@ namespace DaltaRo.Tests
 	[Collection(ServerCollection.Name)]
 	public class VideoTests
 	{
+		readonly ServerFixture server;
+
+		public VideoTests(ServerFixture server)
+		{
+			this.server = server;
+		}
+
 		/// <summary>
 		/// A member publishes a video, which is uploaded; the screen is the gym's latest videos.
 		/// </summary>
@@ -106,23 +114,26 @@ namespace DaltaRo.Tests
 		}
 
 		[Fact]
-		public void UploadQueueRetriesAFailedUploadAndDeletesWithTheCloudFile()
+		public void UploadQueueRetriesAnUploadCutOffByTheServerAndDeletesWithTheCloudFile()
 		{
 			Member();
-			Publish("Pull up", 400000);
+			// The server stops once the first block has arrived, and comes back with the part it has.
+			int blocks = 0;
+			EventHandler<VelnelorManager.UploadProcessEventArgs> stop = (s, e) => { if (Interlocked.Increment(ref blocks) == 1) server.Stop(); };
+			VelnelorManager.OnUploadProcessChanged += stop;
+			Publish("Pull up", 40000000);
 			var item = VideoManager.GetVideoItems().Single(v => v.Title == "Pull up");
-			WaitFor(() => VideoManager.GetUploadingVideo(Settings.UserID).Count == 0);
-			// The upload failed: the cloud has no file and the phone knows it.
-			System.Threading.Tasks.Task.Run(() => JsonHelper3.GetAsync<bool>("http://access.mediahost.example/delete?fileName=" + item.FileName)).Wait();
-			VideoManager.UpdateStatus(item, (int)VideoStatus.UploadFail);
+			WaitFor(() => !VelnelorManager.HasUploadTasks(item));
+			VelnelorManager.OnUploadProcessChanged -= stop;
+			server.Start();
 
-			Do("back");
+			Start(fresh: false);
+			Assert.NotEqual((int)VideoStatus.Success, VideoManager.GetVideoItemByPlayId(item.PlayID).Status);
 			Tap("image: Inprogress");
-			Assert.Contains("上传失败", Screen());
 			Assert.Contains("视频未发布成功", WaitFor(() => Screen().Contains("视频未发布成功")));
 			Do("tap 1");
-			WaitFor(() => VideoManager.GetVideoItemByPlayId(item.PlayID).Status == (int)VideoStatus.Uploaded);
-			Assert.Equal(400000, Cloud(item.FileName).fileSize);
+			WaitFor(() => Cloud(item.FileName)?.status == (int)VideoStatus.Success);
+			Assert.Equal(40000000, Cloud(item.FileName).fileSize);
 
 			Do("tap " + (Number("action: 删除")));
 			Do("tap 1");

@@ -94,6 +94,14 @@ namespace DaltaRo.Droid
 		{
 			if (disposing)
 			{
+				// The panel outlives this renderer (PlayerMonitor.PlayView), so its events leave it.
+				if (Element != null)
+				{
+					Element.OnPlay -= OnPlay;
+					Element.OnPause -= OnPause;
+					Element.OnResume -= OnResume;
+					Element.OnStop -= OnStop;
+				}
 				if (playerView != null)
 				{
 					playerView.Dispose();
