@@ -258,19 +258,6 @@ namespace Android.Graphics {
 	}
 }
 
-namespace Android.Hardware {
-
-	/// <summary>
-	/// The camera reading a code: the device shows the prompt and the console gives what it reads.
-	/// </summary>
-	public static class CodeScanner {
-		public static string Scan (Context context, string prompt)
-		{
-			return StandInDevice.Ask ("[camera] " + prompt + ": the code's text");
-		}
-	}
-}
-
 namespace Android.Media {
 
 	public enum Option {

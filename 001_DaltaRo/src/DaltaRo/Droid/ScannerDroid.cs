@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
-using Android.Hardware;
 using Xamarin.Forms;
+using ZXing.Mobile;
 using DaltaRo.Droid;
 using DaltaRo;
 
@@ -16,9 +16,15 @@ namespace DaltaRo.Droid
         {
         }
 
-        public Task<string> Scan(string text)
+        /// <summary>
+        /// Shows text above the camera's view; answers the code's text, or null when nothing was read.
+        /// </summary>
+        public async Task<string> Scan(string text)
         {
-            return Task.FromResult(CodeScanner.Scan(MainActivity.CurrentContext, text));
+            var scanner = new MobileBarcodeScanner();
+            scanner.TopText = text;
+            var result = await scanner.Scan();
+            return result != null ? result.Text : null;
         }
     }
 }
