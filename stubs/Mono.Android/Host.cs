@@ -247,6 +247,22 @@ namespace Android.Graphics {
 		}
 	}
 
+	/// <summary>
+	/// Decodes a picture's bytes (PNG, JPEG, BMP, GIF, ...) with StbImageSharp; the bitmap has the
+	/// picture's size and stays blank.
+	/// </summary>
+	public static class BitmapFactory {
+		public static Bitmap DecodeByteArray (byte [] data, int offset, int length)
+		{
+			try {
+				var image = StbImageSharp.ImageResult.FromStream (new MemoryStream (data, offset, length));
+				return new Bitmap (image.Width, image.Height);
+			} catch (Exception) {
+				return null;
+			}
+		}
+	}
+
 	public class Matrix {
 		internal float Rotation { get; private set; }
 
@@ -255,6 +271,21 @@ namespace Android.Graphics {
 			Rotation += degrees;
 			return true;
 		}
+	}
+}
+
+namespace Android.Graphics.Drawables {
+
+	public abstract class Drawable {
+	}
+
+	public class BitmapDrawable : Drawable {
+		internal BitmapDrawable (Bitmap bitmap)
+		{
+			Bitmap = bitmap;
+		}
+
+		public Bitmap Bitmap { get; private set; }
 	}
 }
 
@@ -455,6 +486,13 @@ namespace Android.Widget {
 
 	public class ImageView : View {
 		public ImageView (Context context) : base (context) {}
+
+		public Android.Graphics.Drawables.Drawable Drawable { get; private set; }
+
+		public void SetImageBitmap (Android.Graphics.Bitmap bm)
+		{
+			Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable (bm);
+		}
 	}
 
 	public class TextView : View {

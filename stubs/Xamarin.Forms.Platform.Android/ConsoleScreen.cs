@@ -528,7 +528,7 @@ namespace Xamarin.Forms.Platform.Android
 					return;
 			}
 			if (hasRenderer)
-				Add(show, "view: " + view.GetType().Name + mark, tap);
+				Add(show, Native(view) + mark, tap);
 			else if (tap != null)
 				Add(show, "tap: " + view.GetType().Name, tap);
 			switch (view)
@@ -544,6 +544,15 @@ namespace Xamarin.Forms.Platform.Android
 						WalkView(child, show);
 					break;
 			}
+		}
+
+		/// <summary>A rendered image view as what it shows (image: 320x180, or image: none); any other by its element's type.</summary>
+		static string Native(VisualElement element)
+		{
+			renderers.TryGetValue(element, out IConsoleRenderer renderer);
+			if (renderer?.NativeView is global::Android.Widget.ImageView image)
+				return "image: " + (image.Drawable is global::Android.Graphics.Drawables.BitmapDrawable d ? d.Bitmap.Width + "x" + d.Bitmap.Height : "none");
+			return "view: " + element.GetType().Name;
 		}
 
 		static void WalkHeader(object header, bool show)

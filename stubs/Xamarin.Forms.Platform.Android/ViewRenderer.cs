@@ -11,6 +11,7 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		void SetContext(Context context);
 		void SetElement(VisualElement element);
+		global::Android.Views.View NativeView { get; }
 	}
 
 	public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
@@ -87,5 +88,7 @@ namespace Xamarin.Forms.Platform.Android
 		void IConsoleRenderer.SetContext(Context context) => Context = context;
 
 		void IConsoleRenderer.SetElement(VisualElement element) => SetElement((TView)element);
+
+		global::Android.Views.View IConsoleRenderer.NativeView => Control;
 	}
 }

@@ -17,7 +17,7 @@ namespace DaltaRo.Tests
 
 			Assert.Contains("label: DaltaRo Gym", screen);
 			Assert.Matches("^[0-9A-Z]{6}$", Settings.InviteCode);
-			Assert.Contains("个人邀请码\n[7] label: " + Settings.InviteCode, screen);
+			Assert.Matches(@"个人邀请码\n\[\d+\] label: " + Settings.InviteCode, screen);
 		}
 
 		[Fact]

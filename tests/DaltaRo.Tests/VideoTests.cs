@@ -69,6 +69,23 @@ namespace DaltaRo.Tests
 		}
 
 		[Fact]
+		public void LatestVideosShowTheThumbnailAndTheUploadersAvatar()
+		{
+			Published("Deadlift");
+			string screen = null;
+			string printed = Printed(() =>
+			{
+				Member("Other");
+				Refreshed("Deadlift");
+				screen = WaitFor(() => Screen().Contains("image: 320x180"));
+			});
+
+			// The thumbnail the server stores, above the title; the uploader's icon URL can't be reached.
+			Assert.Matches(@"image: 320x180\n(.*\n)*.*label: Deadlift\n(.*\n)*.*image: none\n.*label: Member\n", screen);
+			Assert.DoesNotContain("LogError", printed);
+		}
+
+		[Fact]
 		public void PlayingAVideoDrivesTheCloudPlayer()
 		{
 			Published("Row");
