@@ -399,9 +399,15 @@ namespace DaltaRo
 
 						// Nothing is saved or logged when the chosen action does not change the
 						// order, or when it is cancelled.
+						// A failed save brings back the stored order and is told to the user.
 						if (isOrderChanged) {
 							LoadingHelper.Show ();
-							await SavePlayOrder ();
+							if (!await SavePlayOrder ()) {
+								ReloadData ();
+								LoadingHelper.Hide ();
+								await DisplayAlert ("出错啦", "暂时无法调整播放顺序", "Ok");
+								return;
+							}
 							ScrollTo (e);
 							LoadingHelper.Hide ();
 							var param = GetParameters (e);
@@ -432,7 +438,7 @@ namespace DaltaRo
 			return null;
 		}
 
-		async Task SavePlayOrder()
+		async Task<bool> SavePlayOrder()
 		{
 			try {
 				if (tableItems != null && tableItems.Count > 0) {
@@ -440,14 +446,18 @@ namespace DaltaRo
 					IEnumerable<string> ids = from o in tableItems select o.PlayID.ToString ();
 					if (ids != null && ids.Any ()) {
 						var playOrder = string.Join (",", ids);
-						// The order is stored locally first, then sent to the service.
+						// The order is sent to the service first, and stored locally once the
+						// service has taken it.
+						if (!await VideoService.ChangePlayList (CurrentDeviceID, DeviceManager.ControllerID, playOrder))
+							return false;
 						DeviceManager.SavePlaylist (CurrentDeviceID, playOrder);
-						await VideoService.ChangePlayList (CurrentDeviceID, DeviceManager.ControllerID, playOrder);
 					}
 				}
+				return true;
 			} catch(Exception ex) {
 				TraceHelper.TraceError ("Save play order", ex);
 			}
+			return false;
 		}
 
 		static List<int> GetPlayOrderIds(string orders)
@@ -487,19 +497,29 @@ namespace DaltaRo
 			if (item != null && tableItems != null && tableItems.Count > 0) {
 				bool ret = await DisplayAlert ("提示", string.Format ("确实要删除{0}?", item.Title), "确定", "取消");
 				if (ret) {
-					Device.BeginInvokeOnMainThread (() => {
+					Device.BeginInvokeOnMainThread (async () => {
 						try {
 							LoadingHelper.Show ();
-							// Removes the item from the shared list at once, so the row disappears
-							// before the server call in RemoveItem completes.
+							// Removes the item from the shared list at once and hands the list to the
+							// list view again, so the row disappears before the server call in
+							// RemoveItem completes.
 							var index = tableItems.IndexOf (item);
 							tableItems.RemoveAt (index);
+							listView.ItemsSource = null;
+							listView.ItemsSource = tableItems;
 							// Playback stops only when the deleted item is the one playing,
 							// matched by PlayID.
 							if(PlayerMonitor.CurrentPlayItem != null && PlayerMonitor.CurrentPlayItem.PlayID == item.PlayID){
 								PlayerMonitor.Stop ();
 							}
-							RemoveItem (item);
+							// A failed removal brings the row back from the stored playlist and is
+							// told to the user; only a removal that went through is logged.
+							if (!await RemoveItem (item)) {
+								ReloadData ();
+								LoadingHelper.Hide ();
+								await DisplayAlert ("出错啦", "暂时无法删除视频", "Ok");
+								return;
+							}
 							LoadingHelper.Hide ();
 							var param = GetParameters (item);
 							EventHelper.Log ("video_remove_tv", param);
@@ -516,11 +536,12 @@ namespace DaltaRo
 		/// 移除媒资
 		/// </summary>
 
-		async void RemoveItem(VideoItem item)
+		async Task<bool> RemoveItem(VideoItem item)
 		{
 			try {
 				// Rebuilds the order from the stored playlist rather than from tableItems. The new
-				// order is sent to the service first and saved locally afterwards.
+				// order is sent to the service first and saved locally once the service has taken
+				// it; false tells of a failed call.
 				var playList = DeviceManager.GetPlaylistByDeviceId (CurrentDeviceID);
 				if (playList != null) {
 					var ids = GetPlayOrderIds (playList.PlayOrder);
@@ -528,13 +549,16 @@ namespace DaltaRo
 					if (ids != null && ids.Contains (item.PlayID)) {
 						ids.Remove (item.PlayID);
 						var playorders = string.Join (",", ids);
-						await VideoService.ChangePlayList (CurrentDeviceID, DeviceManager.ControllerID, playorders);
+						if (!await VideoService.ChangePlayList (CurrentDeviceID, DeviceManager.ControllerID, playorders))
+							return false;
 						DeviceManager.SavePlaylist (CurrentDeviceID, playorders);
 					}
 				}
+				return true;
 			} catch(Exception ex) {
 				TraceHelper.TraceError ("Remove item", ex);
 			}
+			return false;
 		}
 	}
 }

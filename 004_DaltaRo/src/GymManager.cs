@@ -38,8 +38,9 @@ namespace DaltaRo
 					} else {
 						if (!string.IsNullOrEmpty (ids))
 						{
-							// For example, "3,5" followed by page ids "8,9" becomes "3,5,8,9".
-							Settings.NewVideoIDs = Settings.NewVideoIDs + "," + ids;
+							// For example, "3,5" followed by page ids "8,9" becomes "3,5,8,9"; after
+							// an empty first page the ids stand alone.
+							Settings.NewVideoIDs = string.IsNullOrEmpty (Settings.NewVideoIDs) ? ids : Settings.NewVideoIDs + "," + ids;
 						}
 					}
 					return playlist;

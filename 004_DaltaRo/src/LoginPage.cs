@@ -40,7 +40,7 @@ namespace DaltaRo
                 Aspect = Aspect.Fill
             };
             AbsoluteLayout.SetLayoutBounds(loginButton, new Rectangle(0.0, 0.75, 1.0, 50.0));
-            AbsoluteLayout.SetLayoutFlags(loginButton, AbsoluteLayoutFlags.All);
+            AbsoluteLayout.SetLayoutFlags(loginButton, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.WidthProportional);
             layout = new AbsoluteLayout ();
             layout.Children.Add (backImage);
             layout.Children.Add (loginButton);

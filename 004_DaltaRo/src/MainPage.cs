@@ -31,7 +31,7 @@ namespace DaltaRo
 			// The app opens on the latest-videos page, and currentPage tracks the page itself
 			// rather than the navigation wrapper used later.
 			MyNavigationPage contentPage = new MyNavigationPage(newVideoPage);
-			currentPage = contentPage;
+			currentPage = newVideoPage;
 
 			Detail = contentPage;
 			masterPage.ListView.ItemSelected += OnItemSelected;

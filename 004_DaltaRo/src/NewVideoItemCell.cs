@@ -12,6 +12,7 @@ namespace DaltaRo
         private RelativeLayout cellLayout;
         private NewVideoPreviewView previewView;
         private VideoPlayerPanel2 playerPanel;
+        private EventHandler<VideoItem> playHandler, stopHandler;
 
         public NewVideoItemCell()
         {
@@ -27,12 +28,12 @@ namespace DaltaRo
                                 Constraint.RelativeToParent(parent => parent.Height));
             View = cellLayout;
 
-            // monitor play event
-            PlayerMonitor2.OnPlay += (object sender, VideoItem e) =>
+            // monitor play event while the cell holds an item (see OnBindingContextChanged)
+            playHandler = (object sender, VideoItem e) =>
             {
                 this.OnPlay(e);
             };
-            PlayerMonitor2.OnStop += (object sender, VideoItem e) =>
+            stopHandler = (object sender, VideoItem e) =>
             {
                 this.OnStop(e);
             };
@@ -49,6 +50,22 @@ namespace DaltaRo
                 // show preview view
                 previewView.IsVisible = true;
             };
+        }
+
+        /// <summary>
+        /// The list lets go of a cell by taking its item away; the cell then leaves the static play
+        /// and stop events, so they no longer keep it alive or reach it.
+        /// </summary>
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            PlayerMonitor2.OnPlay -= playHandler;
+            PlayerMonitor2.OnStop -= stopHandler;
+            if (BindingContext != null)
+            {
+                PlayerMonitor2.OnPlay += playHandler;
+                PlayerMonitor2.OnStop += stopHandler;
+            }
         }
 
         void PreviewView_OnEdit(object sender, EventArgs e)
@@ -97,9 +114,10 @@ namespace DaltaRo
                 {
                     if (item.PlayID == e.PlayID)
                     {
-                        // play video
-                        playerPanel = CreatePlayPanel();
-                        // Stop is called before Play so the new panel begins from a stopped state.
+                        // play video; a panel made for an earlier play event is used again
+                        if (playerPanel == null)
+                            playerPanel = CreatePlayPanel();
+                        // Stop is called before Play so the panel begins from a stopped state.
                         playerPanel.Stop();
                         playerPanel.Play(item);
                         playerPanel.IsVisible = true;

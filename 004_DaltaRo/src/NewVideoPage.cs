@@ -159,11 +159,14 @@ namespace DaltaRo
                     if (imagePicker == null)
                     {
                         imagePicker = DependencyService.Get<IVideoSelector>();
-                        imagePicker.OnSelected += (s2, e2) =>
+                        if (imagePicker != null)
                         {
-                            StartCreateNewVideo(e2);
+                            imagePicker.OnSelected += (s2, e2) =>
+                            {
+                                StartCreateNewVideo(e2);
 
-                        };
+                            };
+                        }
                     }
                     // The DependencyService lookup can come back null on a platform with no
                     // implementation; in that case the tap does nothing.

@@ -130,11 +130,11 @@ namespace DaltaRo
 			this.Children.Add(videoImage,
 				Constraint.RelativeToParent((parent) =>
 				{
-					return parent.X;
+					return 0;
 				}),
 				Constraint.RelativeToParent((parent) =>
 				{
-					return parent.Y;
+					return 0;
 				}),
 				Constraint.RelativeToParent((parent) =>
 				{
@@ -152,11 +152,11 @@ namespace DaltaRo
 			this.Children.Add(titleBackImage,
 				Constraint.RelativeToParent((parent) =>
 				{
-					return parent.X;
+					return 0;
 				}),
 				Constraint.RelativeToParent((parent) =>
 				{
-					return parent.Y;
+					return 0;
 				}),
 				Constraint.RelativeToParent((parent) =>
 				{
@@ -209,7 +209,7 @@ namespace DaltaRo
 			this.Children.Add(bottomView,
 				Constraint.RelativeToParent((parent) =>
 				{
-					return parent.X;
+					return 0;
 				}),
 				Constraint.RelativeToParent((parent) =>
 				{

@@ -99,9 +99,12 @@ namespace DaltaRo
                                 // next is index 0.
                                 int nextIndex = index == endIndex ? 0 : index + 1;
                                 VideoItem nextItem = playItems[nextIndex];
-                                // Unlike Play, this does not update IsPlay flags or visibility,
-                                // and assumes PlayView is set.
+                                // Like Play, the playing flag moves from the finished item to the
+                                // next one; visibility is left as it is, and PlayView is assumed
+                                // set.
+                                currentItem.IsPlay = false;
                                 PlayView.Play(nextItem);
+                                nextItem.IsPlay = true;
                             }
                         }
                     }

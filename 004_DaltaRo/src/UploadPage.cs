@@ -205,12 +205,14 @@ namespace DaltaRo
 										{
 											// Progress is cleared and its saved entry removed,
 											// otherwise ResetProgress would restore the old
-											// percentage after the retry starts.
+											// percentage after the retry starts. The entry is
+											// removed on the main thread, where the list is
+											// changed and read.
 											item.Progress = 0;
 											item.ProgressText = null;
 
 											VideoManager.SaveVideoItem(item);
-											_progressList.Remove(item.ID);
+											Device.BeginInvokeOnMainThread(() => _progressList.Remove(item.ID));
 
 											VelnelorManager.RetryUploadFile(item);
 										}

@@ -38,7 +38,8 @@ namespace DaltaRo
 
         /// <summary>
         /// Holds at most one upload per video ID; entries are added before the worker starts and
-        /// removed when it completes or fails.
+        /// removed when it completes or fails. Every read or change of it is made under its lock,
+        /// since upload callbacks and workers change it off the main thread.
         /// </summary>
         private static Dictionary<int, IVelnelorUpload> UploadQuene = new Dictionary<int, IVelnelorUpload>();
 
@@ -81,7 +82,9 @@ namespace DaltaRo
             try {
                 if (UploadQuene != null && UploadQuene.Count > 0) {
                     // Copied to an array because the loop removes entries from the map it walks.
-                    var items = UploadQuene.ToArray();
+                    KeyValuePair<int, IVelnelorUpload>[] items;
+                    lock (UploadQuene)
+                        items = UploadQuene.ToArray();
                     foreach (var res in items) {
                         VideoItem video = Database.GetItem<VideoItem>(res.Key);
                         if (video != null) {
@@ -89,7 +92,8 @@ namespace DaltaRo
                                 // The old entry is removed and cancelled, and the remote file is
                                 // deleted, so the restart begins from a fresh upload rather than
                                 // resuming the cancelled one.
-                                UploadQuene.Remove(res.Key);
+                                lock (UploadQuene)
+                                    UploadQuene.Remove(res.Key);
                                 res.Value.Cancel(video.FileName);
                                 DeleteFile(video);
                             } catch (Exception ex) {
@@ -123,16 +127,20 @@ namespace DaltaRo
             ServiceType servieType = ServiceType.Vod;
             FileType fileType = FileType.Video;
 
-            IVelnelorUpload upload = DependencyService.Get<IVelnelorUpload>();
+            // Each upload has an instance of its own, so its entry in the queue is told apart from
+            // a later upload of the same video.
+            IVelnelorUpload upload = DependencyService.Get<IVelnelorUpload>(DependencyFetchTarget.NewInstance);
             if (upload == null)
                 return false;
             // A running upload for the same ID is cancelled first, so Add below cannot hit a
             // duplicate key.
-            if (UploadQuene.ContainsKey(item.ID)) {
-                UploadQuene[item.ID].Cancel(item.FileName);
-                UploadQuene.Remove(item.ID);
+            lock (UploadQuene) {
+                if (UploadQuene.ContainsKey(item.ID)) {
+                    UploadQuene[item.ID].Cancel(item.FileName);
+                    UploadQuene.Remove(item.ID);
+                }
+                UploadQuene.Add(item.ID, upload);
             }
-            UploadQuene.Add(item.ID, upload);
 
             // The status is set before the worker starts, so the UI shows uploading at once; this
             // method returns true without waiting for the result.
@@ -166,10 +174,12 @@ namespace DaltaRo
                                                            {
                                                                try {
                                                                    // A cancelled upload changes no status and raises no
-                                                                   // event; it only leaves the queue.
+                                                                   // event; it only leaves the queue. A failed one is
+                                                                   // marked failed, so it can be sent again.
                                                                    if (e.Cancelled) {
                                                                    } else if (e.Error != null) {
                                                                        TraceHelper.TraceError("Upload error", new Exception(e.Error.ToString()));
+                                                                       VideoManager.UpdateStatus(item, (int)VideoStatus.UploadFail);
                                                                    } else {
                                                                        // On success the status moves to waiting for
                                                                        // transcoding before listeners hear of completion.
@@ -187,16 +197,19 @@ namespace DaltaRo
                                                                            properties.Add("cid", Settings.ControllerID.ToString());
                                                                        EventHelper.Log("video_uploaded", properties);
                                                                    }
-                                                                   UploadQuene.Remove(item.ID);
-                                                                   // Set after the queue removal so the worker resumes
-                                                                   // only once cleanup is done; if an earlier line
-                                                                   // throws, the wait is never released.
-                                                                   waitObj.Set();
                                                                } catch (Exception ex) {
                                                                    TraceHelper.TraceError("Upload completed", ex);
+                                                               } finally {
+                                                                   // Runs even when a line above throws. The entry leaves
+                                                                   // the queue only while it is still this upload's, not
+                                                                   // a newer upload's of the same video; it is set after
+                                                                   // that, so the worker resumes once cleanup is done.
+                                                                   RemoveFromQueue(item, upload);
+                                                                   waitObj.Set();
                                                                }
                                                            });
                                WaitHandle.WaitAny(new WaitHandle[] { waitObj });
+                               waitObj.Dispose();
                                upload.Dispose(item.FileName);
                                upload = null;
                            } catch (CloudException ex) {
@@ -211,9 +224,11 @@ namespace DaltaRo
                                TraceHelper.TraceError("Upload file error", ex);
                                VideoManager.UpdateStatus(item, (int)VideoStatus.UploadFail);
                            } finally {
-                               // Removes the entry on every path, including the exception paths
-                               // that skip the callback.
-                               UploadQuene.Remove(item.ID);
+                               // Removes the entry and releases the upload on the exception paths
+                               // that skip the callback; on success the callback has removed the
+                               // entry and upload is already released and null.
+                               RemoveFromQueue(item, upload);
+                               upload?.Dispose(item.FileName);
                            }
                        });
 
@@ -298,8 +313,10 @@ namespace DaltaRo
         public static void CancelUpload(VideoItem item)
         {
             try {
-                if (UploadQuene.ContainsKey(item.ID)) {
-                    UploadQuene[item.ID].Cancel(item.FileName);
+                lock (UploadQuene) {
+                    if (UploadQuene.ContainsKey(item.ID)) {
+                        UploadQuene[item.ID].Cancel(item.FileName);
+                    }
                 }
             } catch (Exception ex) {
                 TraceHelper.TraceError("Cancel upload", ex);
@@ -348,9 +365,22 @@ namespace DaltaRo
         public static bool HasUploadTasks(VideoItem item)
         {
             if (item != null) {
-                return UploadQuene.ContainsKey(item.ID);
+                lock (UploadQuene)
+                    return UploadQuene.ContainsKey(item.ID);
             }
             return false;
+        }
+
+        /// <summary>
+        /// Removes the video's entry while it is still the given upload's.
+        /// </summary>
+        static void RemoveFromQueue(VideoItem item, IVelnelorUpload upload)
+        {
+            lock (UploadQuene) {
+                IVelnelorUpload queued;
+                if (UploadQuene.TryGetValue(item.ID, out queued) && queued == upload)
+                    UploadQuene.Remove(item.ID);
+            }
         }
 
         public static async Task<bool> RetryUploadFile(VideoItem item)

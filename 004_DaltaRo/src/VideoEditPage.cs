@@ -196,12 +196,14 @@ namespace DaltaRo
             Content = scroll;
 			
 			if(Settings.ControllerID > 0){
-				// Devices and selection are reloaded on every size change. The width limit is the
-				// view width minus padding on both sides, e.g. 375 - 2*20 = 335.
+				// Devices are reloaded on every size change, the stored selection only the first
+				// time; after that the user's selection is kept. The width limit is the view width
+				// minus padding on both sides, e.g. 375 - 2*20 = 335.
 				Content.SizeChanged += (sender, e) => {
 					selectView.MaxWidth = ((View)sender).Width - pading * 2;
+					var selected = selectView.Children.Count > 0 ? selectView.SelectedDeviceIds : null;
 					selectView.SetDevices(DeviceManager.GetDevices());
-					var selectDevices = DeviceManager.GetDeviceIdsByPlayId(item.PlayID);
+					var selectDevices = selected ?? DeviceManager.GetDeviceIdsByPlayId(item.PlayID);
 					selectView.SelectedDeviceIds = selectDevices;
 				};
 			}
@@ -370,9 +372,9 @@ namespace DaltaRo
 		
 		private async Task<bool> AddToPlaylist(int playId, PlayList sub){
 			try{
-				// Only a device with a non-empty PlayOrder is changed. Otherwise this returns
-				// false and nothing is sent.
-				if(!string.IsNullOrEmpty(sub.PlayOrder)){
+				// An empty PlayOrder, as on a device with no stored playlist yet, gives an empty
+				// order, which the video starts.
+				if(sub != null){
 					List<int> order = GetPlayOrderIds(sub.PlayOrder);
 					if (order != null && !order.Contains(playId)) {
 						//如果不存在播放顺序中，则添加播放顺序中

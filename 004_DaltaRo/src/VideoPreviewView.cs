@@ -111,11 +111,11 @@ BindableProperty.Create("ImageFilename", typeof(string), typeof(VideoItemCell), 
                     var video = BindingContext as VideoItem;
                     if (video != null)
                     {
-                        if (!string.IsNullOrEmpty(video.ThumbnailUrl))
+                        // The URL that is checked is the one that is shown: ScreenShotURL for the
+                        // large image, ThumbnailUrl otherwise.
+                        if (!string.IsNullOrEmpty(ShowLargeImage ? video.ScreenShotURL : video.ThumbnailUrl))
                         {
                             string uri = null;
-                            // The large image uses ScreenShotURL, yet only ThumbnailUrl was
-                            // checked for being non-empty.
                             if (ShowLargeImage)
                             {
                                 uri = App.ServerUrl + video.ScreenShotURL;

@@ -90,7 +90,7 @@ BindableProperty.Create("ImageFilename", typeof(string), typeof(VideoItemCell), 
                     var video = BindingContext as VideoItem;
                     if (video != null)
                     {
-                        if (!string.IsNullOrEmpty(video.ThumbnailUrl))
+                        if (!string.IsNullOrEmpty(ShowLargeImage ? video.ScreenShotURL : video.ThumbnailUrl))
                         {
                             string uri = null;
                             if (ShowLargeImage)

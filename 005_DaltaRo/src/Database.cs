@@ -57,7 +57,8 @@ namespace DaltaRo
                 }
                 else
                 {
-                    return Me.Insert(item);
+                    Me.Insert(item);
+                    return item.ID;
                 }
             }
         }

@@ -15,6 +15,7 @@ namespace DaltaRo
 		/// </summary>
 		static readonly object	locker = new object ();
 		static readonly Dictionary<int, Stopwatch> dict = new Dictionary<int, Stopwatch> ();
+		static int lastId = 0;
 		public class StopWatchEventArgs : EventArgs
 		{
 			public StopWatchEventArgs (int id, string name, Dictionary<string, string> more) {
@@ -87,9 +88,8 @@ namespace DaltaRo
 		public static int StartNew (string name = null, Dictionary<string, string> more = null, bool trace = false) {
 			int index = 0;
 			try {
-				// The id is random and is not checked against running watches. Start replaces any
-				// watch that already has the same id.
-				index = new Random (DateTime.Now.Millisecond * new Random ().Next(1000, 9999)).Next();
+				// Each id is one more than the last, so two watches started at once never share one.
+				index = System.Threading.Interlocked.Increment (ref lastId);
 				Start (index);
 				if (trace && OnStart != null) {
 					OnStart (null, new StopWatchEventArgs (index, name, more));

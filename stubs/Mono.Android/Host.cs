@@ -315,6 +315,8 @@ namespace Android.Media {
 		{
 			return null;
 		}
+
+		public void Release () {}
 	}
 }
 

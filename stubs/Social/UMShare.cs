@@ -57,11 +57,12 @@ namespace Com.Umeng.Socialize
     }
 
     /// <summary>
-    /// Collects what is shared; Open shows the panel's platforms, Share sends to the one platform.
+    /// Collects what is shared, one text, title, link and picture, a later call replacing the
+    /// earlier one; Open shows the panel's platforms, Share sends to the one platform.
     /// </summary>
     public class ShareAction
     {
-        readonly List<string> lines = new List<string>();
+        string text, title, url, image;
         SHARE_MEDIA[] platforms = new SHARE_MEDIA[0];
         IUMShareListener listener;
 
@@ -83,25 +84,25 @@ namespace Com.Umeng.Socialize
 
         public ShareAction WithText(string text)
         {
-            lines.Add("text: " + text);
+            this.text = text;
             return this;
         }
 
         public ShareAction WithTitle(string title)
         {
-            lines.Add("title: " + title);
+            this.title = title;
             return this;
         }
 
         public ShareAction WithTargetUrl(string url)
         {
-            lines.Add("url: " + url);
+            this.url = url;
             return this;
         }
 
         public ShareAction WithMedia(UMImage image)
         {
-            lines.Add("image: " + image.Url);
+            this.image = image.Url;
             return this;
         }
 
@@ -124,6 +125,11 @@ namespace Com.Umeng.Socialize
 
         public void Share()
         {
+            var lines = new List<string>();
+            if (text != null) lines.Add("text: " + text);
+            if (title != null) lines.Add("title: " + title);
+            if (url != null) lines.Add("url: " + url);
+            if (image != null) lines.Add("image: " + image);
             Console.WriteLine("[share] to " + string.Join(", ", platforms) + ": " + string.Join("; ", lines));
             if (listener != null)
                 listener.OnResult(platforms.Length > 0 ? platforms[0] : SHARE_MEDIA.Weixin);

@@ -27,9 +27,11 @@ namespace DaltaRo.Tests
 			Tap("toolbar: Profile");
 
 			string session = Printed(() => Tap("WeixinSession"));
-			Assert.Contains("[share] to Weixin: text: 加入DaltaRo Gym视频社区; text: DaltaRo Gym视频社区上线啦", session);
-			Assert.Contains("我的邀请码是[" + Settings.InviteCode + "]", session);
-			Assert.Contains("[share] to WeixinCircle: text: 加入DaltaRo Gym", Printed(() => Tap("WeixinCircle")));
+			Assert.Contains("[share] to Weixin: text: DaltaRo Gym视频社区上线啦", session);
+			Assert.Contains("我的邀请码是[" + Settings.InviteCode + "]; title: 加入DaltaRo Gym视频社区; image: Icon-60", session);
+			string circle = Printed(() => Tap("WeixinCircle"));
+			Assert.Contains("[share] to WeixinCircle: text: DaltaRo Gym视频社区上线啦", circle);
+			Assert.Contains("; title: 加入DaltaRo Gym视频社区; image: Icon-60", circle);
 		}
 
 		[Fact]

@@ -1,3 +1,4 @@
+using Xamarin.Forms;
 using Xunit;
 using static DaltaRo.Tests.AppHost;
 
@@ -25,6 +26,9 @@ namespace DaltaRo.Tests
 		public void WeChatLoginRegistersTheUserAndAsksForTheInvitationCode()
 		{
 			Start();
+			// The login button spans the 360-point screen and keeps its 50 points of height.
+			var login = ((AbsoluteLayout)((ContentPage)Application.Current.MainPage).Content).Children[1];
+			Assert.Equal(new Size(360, 50), login.Bounds.Size);
 			string screen = Tap("使用微信登录", "Li Lei", "wx-login-1", "http://img/li.png");
 
 			Assert.Contains("--- InvitationPage ---", screen);

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Xamarin.Forms;
 using Xunit;
 using static DaltaRo.Tests.AppHost;
 
@@ -13,24 +14,24 @@ namespace DaltaRo.Tests
 	public class TvTests
 	{
 		/// <summary>
-		/// An admin pairs TV 1001 and names it Hall TV; the screen is the TV's page.
+		/// An admin pairs a TV (1001, named Hall TV, unless told); the screen is the TV's page.
 		/// </summary>
-		static string Paired()
+		static string Paired(string tv = "1001", string name = "Hall TV")
 		{
 			Admin();
 			Do("menu");
-			TapRow("添加新的设备", "1001");
-			Type("输入设备名称", "Hall TV");
+			TapRow("添加新的设备", tv);
+			Type("输入设备名称", name);
 			return Tap("button: 确认");
 		}
 
 		/// <summary>
-		/// The TV's playlist on the back end, as PlayIDs in their order.
+		/// A TV's playlist on the back end (1001's unless told), as PlayIDs in their order.
 		/// </summary>
-		static string PlayOrder()
+		static string PlayOrder(int tv = 1001)
 		{
 			var playlists = Task.Run(() => JsonHelper3.GetAsync<GetPlaylistResponse[]>("http://www.fitvideo.example:8088/FitVideo.svc/PlayList/All/" + Settings.ControllerID)).Result;
-			return playlists.Single(p => p.DeviceID == 1001).playOrder;
+			return playlists.Single(p => p.DeviceID == tv).playOrder;
 		}
 
 		static int PlayId(string title) => VideoManager.GetVideoItems().Where(v => v.Title == title).Max(v => v.PlayID);
@@ -38,19 +39,21 @@ namespace DaltaRo.Tests
 		/// <summary>
 		/// Publishes the videos to Hall TV's playlist and opens the TV's page.
 		/// </summary>
-		static string Playing(params string[] titles)
+		static string Playing(params string[] titles) => PlayingOn("1001", "Hall TV", titles);
+
+		static string PlayingOn(string tv, string name, params string[] titles)
 		{
-			Paired();
+			Paired(tv, name);
 			foreach (string title in titles)
 			{
-				Publish(title, 100000, "Hall TV");
+				Publish(title, 100000, name);
 				WaitFor(() => VideoManager.GetUploadingVideo(Settings.UserID).All(v => v.Status != (int)VideoStatus.Uploading));
 				Do("back");
 			}
 			Resume();
 			WaitFor(() => titles.All(t => VideoManager.GetVideoItems().Any(v => v.Title == t && !string.IsNullOrEmpty(v.PlayUrl))));
 			Do("menu");
-			return TapRow("label: Hall TV");
+			return TapRow("label: " + name);
 		}
 
 		[Fact]
@@ -122,13 +125,17 @@ namespace DaltaRo.Tests
 		[Fact]
 		public void RemovingAVideoTakesItOffThePlaylist()
 		{
-			Playing("Sprint");
-			Assert.Contains(PlayId("Sprint").ToString(), PlayOrder().Split(','));
+			PlayingOn("1002", "Side TV", "Sprint");
+			Assert.Equal(PlayId("Sprint").ToString(), PlayOrder(1002));
 			Assert.Contains("确实要删除Sprint?", TapIn("label: Sprint", "action: 删除"));
 			Do("tap 1");
 
-			Assert.DoesNotContain(PlayId("Sprint").ToString(), PlayOrder().Split(','));
+			Assert.Equal("0", PlayOrder(1002));
 			Assert.DoesNotContain("label: Sprint", Screen());
+
+			// The emptied playlist takes the next video published to it.
+			Publish("Sprint again", 100000, "Side TV");
+			Assert.Equal(PlayId("Sprint again").ToString(), PlayOrder(1002));
 		}
 
 		[Fact]
@@ -142,6 +149,8 @@ namespace DaltaRo.Tests
 			Refreshed("Swing");
 			Tap("button: TVIn");
 			Do("tap " + (Number("label: Hall TV") - 1));
+			// The phone turns and back before the save; the choice stays.
+			Application.Current.MainPage.Navigation.ModalStack.Last().Layout(new Rectangle(0, 0, 640, 360));
 			Tap("toolbar: 保存");
 
 			Assert.DoesNotContain(PlayId("Swing").ToString(), PlayOrder().Split(','));

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
+using Xamarin.Forms;
 using Xunit;
 using static DaltaRo.Tests.AppHost;
 
@@ -66,6 +70,11 @@ namespace DaltaRo.Tests
 			Assert.True(screen.IndexOf("Plank") < screen.IndexOf("Lunge"), screen);
 			Assert.Contains("点击获取更多", screen);
 			Assert.Contains("Lunge", Tap("点击获取更多"));
+
+			// A first page with no videos stores no ids; a later page's ids then stand alone.
+			Settings.NewVideoIDs = null;
+			Task.Run(() => GymManager.LoadVideoItems(Settings.GymID, 1, 1)).Wait();
+			Assert.Single(GymManager.GetVideoItems());
 		}
 
 		[Fact]
@@ -93,6 +102,37 @@ namespace DaltaRo.Tests
 
 			Assert.Contains("VodPlayer.setDataSource (Ljava/lang/String;Ljava/lang/String;)V", reached);
 			Assert.Contains("VodPlayer.start ()V", reached);
+
+			// Played again after a tap on its row stopped it, the video keeps the cell's one panel.
+			TapRow("view: VideoPlayerPanel2");
+			Assert.Contains("VodPlayer.start ()V", Reached(() => Tap("image: Play2")));
+			Assert.Single(((Layout<View>)Rows().First().View).Children.OfType<VideoPlayerPanel2>());
+
+			// Rows that a refresh replaces no longer follow the play events.
+			int followers = PlayFollowers();
+			var shown = Rows().First();
+			Do("refresh " + Number("] list"));
+			WaitFor(() => Rows().First() != shown);
+			Assert.Equal(followers, PlayFollowers());
+		}
+
+		/// <summary>
+		/// The latest videos' rows, as the list shows them.
+		/// </summary>
+		static IEnumerable<ViewCell> Rows()
+		{
+			var page = (ContentPage)((NavigationPage)((MasterDetailPage)Application.Current.MainPage).Detail).CurrentPage;
+			var list = ((Layout<View>)page.Content).Children.OfType<ListView>().Single();
+			return ((ITemplatedItemsView<Cell>)list).TemplatedItems.OfType<ViewCell>();
+		}
+
+		/// <summary>
+		/// How many handlers the play events reach.
+		/// </summary>
+		static int PlayFollowers()
+		{
+			var handlers = (Delegate)typeof(PlayerMonitor2).GetField("OnPlay", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			return handlers?.GetInvocationList().Length ?? 0;
 		}
 
 		[Fact]
@@ -142,6 +182,7 @@ namespace DaltaRo.Tests
 			var item = VideoManager.GetVideoItems().Single(v => v.Title == "Pull up");
 			WaitFor(() => !VelnelorManager.HasUploadTasks(item));
 			VelnelorManager.OnUploadProcessChanged -= stop;
+			Assert.Equal((int)VideoStatus.UploadFail, VideoManager.GetVideoItemByPlayId(item.PlayID).Status);
 			server.Start();
 
 			Start(fresh: false);
@@ -157,6 +198,23 @@ namespace DaltaRo.Tests
 			WaitFor(() => Cloud(item.FileName) == null);
 			Assert.Null(VideoManager.GetVideoItemByPlayId(item.PlayID));
 			Assert.Null(Cloud(item.FileName));
+		}
+
+		[Fact]
+		public void RestartingAnUploadKeepsTheNewUploadQueuedUntilTheFileIsWhole()
+		{
+			Member();
+			// The upload starts again once its first block has arrived.
+			int blocks = 0;
+			EventHandler<VelnelorManager.UploadProcessEventArgs> restart = (s, e) => { if (Interlocked.Increment(ref blocks) == 1) VelnelorManager.StartUpload(Database.GetItem<VideoItem>(e.Id)); };
+			VelnelorManager.OnUploadProcessChanged += restart;
+			Publish("Jump rope", 40000000);
+			var item = VideoManager.GetVideoItems().Single(v => v.Title == "Jump rope");
+			WaitFor(() => !VelnelorManager.HasUploadTasks(item));
+			VelnelorManager.OnUploadProcessChanged -= restart;
+
+			Assert.True(blocks > 1);
+			Assert.Equal((int)VideoStatus.Success, Cloud(item.FileName).status);
 		}
 
 		/// <summary>

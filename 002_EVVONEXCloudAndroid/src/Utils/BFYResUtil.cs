@@ -217,8 +217,9 @@ namespace EVVONEX.Cloud.Android.Utils {
 				__args [0] = new JValue (context);
 				__args [1] = new JValue (native_defType);
 				__args [2] = new JValue (native_name);
-				// GetArray copies the elements out of the Java array returned by the call.
-				int[] __ret = JNIEnv.GetArray<int> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getIntArray_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args));
+				// GetArray copies the elements out of the Java array returned by the call and releases its
+				// local reference.
+				int[] __ret = (int[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_getIntArray_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef, typeof (int));
 				return __ret;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_defType);

@@ -112,7 +112,7 @@ namespace EVVONEX.Cloud.Android.Utils {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (native_m1);
 				__args [1] = new JValue (native_m2);
-				float[] __ret = JNIEnv.GetArray<float> (JNIEnv.CallStaticObjectMethod  (class_ref, id_m4Multiply_arrayFarrayFarrayF, __args));
+				float[] __ret = (float[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_m4Multiply_arrayFarrayFarrayF, __args), JniHandleOwnership.TransferLocalRef, typeof (float));
 				return __ret;
 			} finally {
 				JNIEnv.CopyArray (native_m1, m1); JNIEnv.DeleteLocalRef (native_m1);

@@ -104,7 +104,7 @@ namespace DaltaRo.Droid
                                         // A new Guid name never overwrites an earlier thumbnail.
                                         // If no frame was taken, the screenshot stays null and the
                                         // video is still passed on.
-                                        screenshot = Guid.NewGuid() + ".png";
+                                        screenshot = Guid.NewGuid() + ".jpg";
                                         SaveBitmap(bitmap, screenshot);
                                         bitmap.Recycle();
                                     }
@@ -142,6 +142,7 @@ namespace DaltaRo.Droid
                 Bitmap bitmap = mmr.GetFrameAtTime(1000, Option.ClosestSync);
                 string duration_string = mmr.ExtractMetadata(MetadataKey.Duration);
                 string degree_string = mmr.ExtractMetadata(MetadataKey.VideoRotation);
+                mmr.Release();
 
                 if (!string.IsNullOrEmpty(degree_string))
                 {
@@ -241,6 +242,7 @@ namespace DaltaRo.Droid
                     // A null path here makes OnActivityResult skip the selection entirely.
                     if ((cursor == null) || (cursor.Count == 0))
                     {
+                        cursor?.Close();
                         return null;
                     }
 
@@ -276,9 +278,9 @@ namespace DaltaRo.Droid
             try
             {
                 Matrix matrix = new Matrix();
-                // The matrix turns by 360 minus the rotation metadata, so a value of 90 becomes a
-                // 270-degree turn.
-                matrix.PostRotate(360 - degree);
+                // The rotation metadata is the clockwise turn that shows the frame upright, so a
+                // value of 90 becomes a 90-degree clockwise turn.
+                matrix.PostRotate(degree);
                 // Filtering is on for smoother output. The source bitmap is recycled next, so
                 // callers must use only the returned bitmap.
                 Bitmap tempBitmap = Bitmap.CreateBitmap(bitmap, 0, 0, bitmap.Width, bitmap.Height, matrix, true);

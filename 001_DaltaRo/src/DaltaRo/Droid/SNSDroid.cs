@@ -150,8 +150,10 @@ namespace DaltaRo.Droid
             {
                 new ShareAction(MainActivity.CurrentContext)
                .SetPlatform(SHARE_MEDIA.Weixin)
-                 .WithText(title)
+                 .WithTitle(title)
                .WithText(content)
+               .WithTargetUrl(url)
+               .WithMedia(new UMImage(MainActivity.CurrentContext, image))
                .SetCallback(new MyCallback())
                .Share();
             }
@@ -170,8 +172,10 @@ namespace DaltaRo.Droid
             {
                 new ShareAction(MainActivity.CurrentContext)
                .SetPlatform(SHARE_MEDIA.WeixinCircle)
-                 .WithText(title)
+                 .WithTitle(title)
                .WithText(content)
+               .WithTargetUrl(url)
+               .WithMedia(new UMImage(MainActivity.CurrentContext, image))
                .SetCallback(new MyCallback())
                .Share();
             }

@@ -74,7 +74,7 @@ namespace EVVONEX.Cloud.VR {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (ctx);
 			__args [1] = new JValue (resId);
-			short[] __ret = JNIEnv.GetArray<short> (JNIEnv.CallStaticObjectMethod  (class_ref, id_readIndeces_Landroid_content_Context_I, __args));
+			short[] __ret = (short[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_readIndeces_Landroid_content_Context_I, __args), JniHandleOwnership.TransferLocalRef, typeof (short));
 			return __ret;
 		}
 
@@ -89,7 +89,7 @@ namespace EVVONEX.Cloud.VR {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (ctx);
 			__args [1] = new JValue (resId);
-			float[] __ret = JNIEnv.GetArray<float> (JNIEnv.CallStaticObjectMethod  (class_ref, id_readPoints_Landroid_content_Context_I, __args));
+			float[] __ret = (float[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_readPoints_Landroid_content_Context_I, __args), JniHandleOwnership.TransferLocalRef, typeof (float));
 			return __ret;
 		}
 
